@@ -1,0 +1,13 @@
+namespace ChristmasScratchpadStory
+{
+    public class AppUcDraggableWrapper
+    {
+        #region Constructors
+
+        public AppUcDraggableWrapper()
+        {
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,53 @@
+using ChristmasScratchpadStory.Applications;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Media;
+using System.Windows.Media.Animation;
+using System.Xml.Serialization;
+using Microsoft.Win32;
+using System.Windows.Threading;
+using System.Windows.Automation;
+using WindowsFormsApplication1;
+using System.Drawing.Drawing2D;
+using WPFProjectFilters.FeatureExtensions;
+using WPFProjectFilters.CoalesceImageLibrary;
+using CardsGameImageDataExtractor;
+using System.Windows.Resources;
+using Ez;
+
+namespace ChristmasScratchpadStory
+{
+	public partial class ucDraggableForApps : UserControl
+	{
+		public void ChangeEditTextWindowPropertiesWithoutReflectingBack()
+		{
+			try
+			{
+				editTextProperties.SelectionChangedEventResponsive = false;
+				editTextProperties.cmbFontFamily.SelectedItem = AppDrawACardFromTheDeckCurrentContext.GetInstance().LastUcClicked.TextBlock1.FontFamily;
+				editTextProperties.cmbFontStretch.SelectedItem = AppDrawACardFromTheDeckCurrentContext.GetInstance().LastUcClicked.TextBlock1.FontStretch;
+				editTextProperties.cmbFontStyle.SelectedItem = AppDrawACardFromTheDeckCurrentContext.GetInstance().LastUcClicked.TextBlock1.FontStyle;
+				editTextProperties.cmbFontWeight.SelectedItem = AppDrawACardFromTheDeckCurrentContext.GetInstance().LastUcClicked.TextBlock1.FontWeight;
+				editTextProperties.cmbFontSize.SelectedItem = (int)AppDrawACardFromTheDeckCurrentContext.GetInstance().LastUcClicked.TextBlock1.FontSize;
+				editTextProperties.ForegroundColorPicker.SelectedColor = bitmapOps.GetMediaColorFromSolidBrush((SolidColorBrush)AppDrawACardFromTheDeckCurrentContext.GetInstance().LastUcClicked.TextBox1.Foreground);
+				editTextProperties.BackgroundColorPicker.SelectedColor = bitmapOps.GetMediaColorFromSolidBrush((SolidColorBrush)AppDrawACardFromTheDeckCurrentContext.GetInstance().LastUcClicked.TextBox1.Background);
+			}
+			catch { }
+			finally { editTextProperties.SelectionChangedEventResponsive = true; }
+		}
+
+		#region Declaring Fields and Properties, Further Control
+
+		public int CardPlaceHolderRank { get { return cardPlaceHolderRank; } set { cardPlaceHolderRank = value; } }
+		public string FaceValueOfThisCardPathToResources { get { return faceValueOfThisCardPathToResources; } set { faceValueOfThisCardPathToResources = value; } }
+		public bool ShowsFaceValueImageOrBack { get { return showsFaceValueImageOrBack; } set { showsFaceValueImageOrBack = value; } }
+		public string BackCoverValueOfThisCardPathToResources { get { return backCoverValueOfThisCardPathToResources; } set { backCoverValueOfThisCardPathToResources = value; } }
+		public bool IsPlayedByUserOrComputer { get { return isPlayedByUserOrComputer; } set { isPlayedByUserOrComputer = value; } }
+		public bool IsCardDealt { get { return isCardDealt; } set { isCardDealt = value; } }
+		public bool IsDroppedImageOnCanvas { get { return isDroppedImageOnCanvas; } set { isDroppedImageOnCanvas = value; } }
+		public bool IsArrowControl { get { return isArrowControl; } set { isArrowControl = value; } }
+		public bool IsCardMovedInTriPeaksSolitaire { get { return isCardMovedInTriPeaksSolitaire; } set { isCardMovedInTriPeaksSolitaire = value; } }
+		#endregion
+
+	}
+}
