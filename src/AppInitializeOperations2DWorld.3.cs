@@ -3,7 +3,7 @@ using System.Collections;
 
 namespace ChristmasScratchpadStory
 {
-    public class AppInitializeOperations2DWorld
+    public partial class AppInitializeOperations2DWorld
     {
         public void InitializeListOfCakesAndCandles(ArrayList cakecandleImages)
         {

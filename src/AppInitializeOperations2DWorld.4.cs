@@ -12,7 +12,7 @@ using System.Xml.Serialization;
 
 namespace ChristmasScratchpadStory {
 	// for initializing data and other stuff in the app, for the 2D world page
-	public class AppInitializeOperations2DWorld {
+	public partial class AppInitializeOperations2DWorld {
 
 		// clothes
 		public void InitializeListOfClothes(ArrayList clothesImages) {

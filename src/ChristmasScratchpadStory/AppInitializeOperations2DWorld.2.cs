@@ -3,7 +3,7 @@ using System.Media;
 
 namespace ChristmasScratchpadStory
 {
-public class AppInitializeOperations2DWorld
+public partial class AppInitializeOperations2DWorld
 {
         public void InitializeListOfBoxesAndBags(ArrayList boxandbagImages)
         {

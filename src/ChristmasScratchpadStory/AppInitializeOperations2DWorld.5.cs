@@ -6,7 +6,7 @@ using System.Windows.Threading;
 
 namespace ChristmasScratchpadStory
 {
-    public class AppInitializeOperations2DWorld 
+    public partial class AppInitializeOperations2DWorld 
     {
         public void InitializeListOfOther(ArrayList otherImages)
         {

@@ -8,7 +8,7 @@ using System.Collections;
 
 namespace ChristmasScratchpadStory
 {
-    public class AppInitializeOperations2DWorld
+    public partial class AppInitializeOperations2DWorld
     {
         public void InitializeListOfSmilies(ArrayList smileyImages)
         {

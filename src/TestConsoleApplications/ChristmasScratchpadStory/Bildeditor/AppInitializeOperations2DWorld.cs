@@ -9,7 +9,7 @@ using System.Windows.Automation.Peers;
 
 namespace ChristmasScratchpadStory
 {
-    public class AppInitializeOperations2DWorld
+    public partial class AppInitializeOperations2DWorld
     {
         public void InitializeListOfSnowLandscape(ArrayList snowlandscapeImages)
         {

@@ -6,7 +6,7 @@ namespace ChristmasScratchpadStory
     /// <summary>
     /// Helps initialize the app as a 2D world.
     /// </summary>
-    public class AppInitializeOperations2DWorld
+    public partial class AppInitializeOperations2DWorld
     {
 
         /// <summary>
