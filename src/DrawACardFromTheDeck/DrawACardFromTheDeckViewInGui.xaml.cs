@@ -6,7 +6,6 @@ using System.Windows.Shapes;
 using System.Windows.Threading;
 using System.Collections.Generic;
 using System.Windows.Media.Effects;
-using GifAnimatorComponents;
 
 namespace ChristmasScratchpadStory.Applications.DrawACardFromTheDeck
 {

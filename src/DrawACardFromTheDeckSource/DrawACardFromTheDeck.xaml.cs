@@ -11,7 +11,6 @@ using System.Windows.Interop;
 using WPFProjectFilters;
 using  System.Windows.Shapes;
 using ChristmasScratchpadStory.Applications.DrawACardFromTheDeck.Windows;
-using ChristmasScratchpadStory.Applications.DrawACardFromTheDeck.Games;
 using System.Diagnostics;
 namespace ChristmasScratchpadStory.Applications.DrawACardFromTheDeck
 {

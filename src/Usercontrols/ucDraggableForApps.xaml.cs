@@ -7,13 +7,8 @@ using System.Xml.Serialization;
 using Microsoft.Win32;
 using System.Windows.Threading;
 using System.Windows.Automation;
-using WindowsFormsApplication1;
 using System.Drawing.Drawing2D;
-using WPFProjectFilters.FeatureExtensions;
-using WPFProjectFilters.CoalesceImageLibrary;
-using CardsGameImageDataExtractor;
 using System.Windows.Resources;
-using Ez;
 
 namespace ChristmasScratchpadStory
 {

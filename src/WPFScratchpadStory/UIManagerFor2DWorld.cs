@@ -5,7 +5,6 @@ using Microsoft.Win32;
 using System.Windows.Media.Animation;
 using System.Timers;
 using System.Xml.Serialization;
-using GifAnimatorComponents;
 
 namespace ChristmasScratchpadStory
 {

@@ -11,9 +11,7 @@ using System.Resources;
 using System.Windows.Resources;
 using Xceed.Wpf.Toolkit;
 using ChristmasScratchpadStory.Applications;
-using ChristmasScratchpadStory.Applications.ImageSettings;
 using ChristmasScratchpadStory.Applications.DrawACardFromTheDeck;
-using ChristmasScratchpadStory.Applications.ImageList;
 
 namespace ChristmasScratchpadStory
 {

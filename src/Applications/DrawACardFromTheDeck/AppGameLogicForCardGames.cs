@@ -5,9 +5,6 @@ using System.Windows;
 using System.Windows.Controls;
  
 using ChristmasScratchpadStory.RenderEverything;
-using  ChristmasScratchpadStory.Logic;
-using ChristmasScratchpadStory.Applications.CategorizeItems;
-using ChristmasScratchpadStory.Applications.DrawFromDeckToolbox;
 
 namespace ChristmasScratchpadStory.Applications.DrawACardFromTheDeck
 {

@@ -15,8 +15,6 @@ using System.Windows.Resources;
 using System.Windows.Shapes;
  
 using System.Timers;
-using Tutorial;
-using TaskLst; 
 using System.IO;
 using ChristmasScratchpadStory.Applications.DrawACardFromTheDeck.Windows;
 using System.Drawing;

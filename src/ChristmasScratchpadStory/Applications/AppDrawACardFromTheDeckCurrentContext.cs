@@ -45,7 +45,7 @@ namespace ChristmasScratchpadStory.Applications
         private bool cardsAreAddedNormallyOrRandomlyRotated;
 
         private static AppDrawACardFromTheDeckCurrentContext _appCurrentInstance;
-        DrawACardFromTheDeck parentForm;
+        DrawACardFromTheDeck.DrawACardFromTheDeck parentForm;
 
         ucDraggableForApps lastUcClicked;
         string stringPathForImageToUseForPlaceholder;
@@ -328,7 +328,7 @@ namespace ChristmasScratchpadStory.Applications
             set { stringPathForImageToUseForPlaceholder = value; }
         }
 
-        public DrawACardFromTheDeck ParentForm
+        public DrawACardFromTheDeck.DrawACardFromTheDeck ParentForm
         {
             get { return parentForm; }
             set { parentForm = value; }

@@ -9,7 +9,6 @@ using System.Windows.Controls;
 using System.Windows.Media;
 using System.Windows.Media.Effects;
 using System.Windows.Media.Imaging;
-using WPFProjectFilters.MVVM.Model;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Windows.Threading;

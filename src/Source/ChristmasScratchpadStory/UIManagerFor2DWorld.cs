@@ -1,10 +1,8 @@
 using System;
 
-using Xceed.Wpf.AvalonDock.Controls;
 
 using System.Windows;
 using System.Windows.Controls;
-using CSharpCodeExamples;
 using System.Diagnostics;
 using System.Windows.Threading;
 

@@ -2,7 +2,6 @@ using System;
 using System.Windows;
 using System.Windows.Input;
 
-using Utils;
 
 namespace ChristmasScratchpadStory.Applications.DrawACardFromTheDeck.Windows
 {

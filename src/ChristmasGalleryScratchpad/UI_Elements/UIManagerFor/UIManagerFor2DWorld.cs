@@ -1,4 +1,3 @@
-using GifAnimatorComponents;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -8,7 +7,6 @@ using System.Windows.Interop;
 using System.Windows.Media.Imaging;
 using System.Windows.Media.Effects;
 using System.Windows.Threading;
-using static GifAnimatorComponents.UCGifAnimator2;
 using System.Windows.Markup;
 using Xceed.Wpf.Toolkit;
 using ChristmasScratchpadStory.SilhouetteImageCreator;

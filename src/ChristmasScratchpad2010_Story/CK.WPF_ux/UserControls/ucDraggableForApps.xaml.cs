@@ -364,7 +364,7 @@ namespace ChristmasScratchpadStory
         }
         public void DeleteUcImageCrop(ucImageCrop imageCropToDelete)
         {
-            if (imageCropToDelete.Purpose == AppDefs.UC_IMAGE_CROP_PURPOSE.CUSTOM)
+            if (imageCropToDelete.Purpose == AppDefs.UC_IMAGE_CROP_PURPOSE.CROP_IMAGE)
             {
                 int indexofControlToBeRemoved = imageCropUserControls.IndexOf(imageCropToDelete);
 

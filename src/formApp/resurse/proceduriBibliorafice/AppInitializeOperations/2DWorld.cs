@@ -1,4 +1,3 @@
-using GifAnimatorComponents;
 using System.Collections;
 
 namespace ChristmasScratchpadStory

@@ -29,8 +29,6 @@ using System.Windows.Threading; //pentru power off dispatcher
 
 using ChristmasScratchpadStory;
 
-using ChristmasScratchpadConstants.StringFileDefinitions;
-using ChristmasScratchpadConstants.Common;
 
 
 
