@@ -1920,7 +1920,6 @@ namespace ChristmasScratchpadStory
                         {
                             if (pathElementNode != null)
                             {
-                                ucDraggable draggableControl = new ucDraggable();
 
                                 int j = 0;
 
