@@ -36,6 +36,21 @@ namespace ChristmasScratchpadStory
 			finally { editTextProperties.SelectionChangedEventResponsive = true; }
 		}
 
+		/// <summary>
+		/// Shows the back cover of a card showing its face and the face of a card showing its back cover; other controls stay as they are
+		/// </summary>
+		public void FlipFaceBackForThisCard()
+		{
+			if (!isCard || isCopyControl || string.IsNullOrEmpty(faceValueOfThisCardPathToResources) || string.IsNullOrEmpty(backCoverValueOfThisCardPathToResources))
+			{
+				return;
+			}
+
+			showsFaceValueImageOrBack = !showsFaceValueImageOrBack;
+			_isFiltered = false;
+			ImagePathResources = showsFaceValueImageOrBack ? faceValueOfThisCardPathToResources : backCoverValueOfThisCardPathToResources;
+		}
+
 		#region Declaring Fields and Properties, Further Control
 
 		public int CardPlaceHolderRank { get { return cardPlaceHolderRank; } set { cardPlaceHolderRank = value; } }

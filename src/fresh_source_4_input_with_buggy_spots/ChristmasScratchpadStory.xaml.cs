@@ -96,7 +96,7 @@ namespace ChristmasScratchpadStory
                 
                 ucDraggableForApps newDraggable = CallDuplicate();
 
-                if(newDraggable.isCardPlaceHolder)
+                if(newDraggable != null && newDraggable.isCardPlaceHolder)
                 {
                     newDraggable.cardPlaceHolderRank = AppDrawACardFromTheDeckCurrentContext.GetInstance().
                         CurrentRankForCardPlaceHolder = AppDrawACardFromTheDeckCurrentContext.GetInstance().CurrentRankForCardPlaceHolder + 1;
@@ -142,7 +142,7 @@ namespace ChristmasScratchpadStory
                                     && !this.Equals(parentForm.GameLogicForMemory.SecondClickedDraggableForMemoryGame))
                                 {
                                     if (parentForm.GameLogicForMemory.FirstClickedDraggableForMemoryGame != null
-                                        && parentForm.GameLogicForMemory.FirstClickedDraggableForMemoryGame != null)
+                                        && parentForm.GameLogicForMemory.SecondClickedDraggableForMemoryGame != null)
                                     {
                                         //case where the cards do not match
                                         if(parentForm.GetCardNumber(parentForm.GameLogicForMemory.FirstClickedDraggableForMemoryGame) !=
@@ -738,7 +738,7 @@ namespace ChristmasScratchpadStory
                         error = new AppError(AppDefs.ERROR_GUI_THERE_WAS_AN_ISSUE_PLAYING_THE_GAME,
                             AppDefs.ERROR_GUI_THERE_WAS_AN_ISSUE_PLAYING_THE_GAME_DETAILS,
                             ex.Message + " " + ex.StackTrace,
-                            AppDefs.ERROR_GUI_THERE_WAS_AN_ISSUE_PLAYING_EASY_SOLITAIRE_TEXT);
+                            AppDefs.ERROR_GUI_THERE_WAS_AN_ISSUE_PLAYING_THE_GAME_TEXT);
                         error.HandleError(true, false);
                     }
                 }

@@ -364,7 +364,7 @@ namespace ChristmasScratchpadStory
         }
         public void DeleteUcImageCrop(ucImageCrop imageCropToDelete)
         {
-            if (imageCropToDelete.Purpose == AppDefs.UC_IMAGE_CROP_PURPOSE.CUSTOM)
+            if (imageCropToDelete.Purpose == AppDefs.UC_IMAGE_CROP_PURPOSE.CROP_IMAGE)
             {
                 int indexofControlToBeRemoved = imageCropUserControls.IndexOf(imageCropToDelete);
 
@@ -415,6 +415,43 @@ namespace ChristmasScratchpadStory
             }
 
 
+        }
+
+        public void UpdateSpecificLineAssociatedToCropUserControl(ucImageCrop ucWhichMoved)
+        {
+            if (ucWhichMoved != null)
+            {
+                ucWhichMoved.ForCropLineToNextControl.X1 = Canvas.GetLeft(ucWhichMoved) + 1;
+                ucWhichMoved.ForCropLineToNextControl.Y1 = Canvas.GetTop(ucWhichMoved) + 1;
+                if (ucWhichMoved.ForCropReferenceToNextUcImageCrop != null)
+                {
+                    ucWhichMoved.ForCropLineToNextControl.X2 = Canvas.GetLeft(ucWhichMoved.ForCropReferenceToNextUcImageCrop) + 1;
+                    ucWhichMoved.ForCropLineToNextControl.Y2 = Canvas.GetTop(ucWhichMoved.ForCropReferenceToNextUcImageCrop) + 1;
+                    ucWhichMoved.ForCropLineToNextControl.StrokeDashArray = null;
+                }
+                else if (imageCropUserControls.Count == 1)
+                {
+                    ucWhichMoved.ForCropLineToNextControl.X2 = Canvas.GetLeft(ucWhichMoved) + 1;
+                    ucWhichMoved.ForCropLineToNextControl.Y2 = Canvas.GetTop(ucWhichMoved) + 1;
+                }
+                else
+                {
+                    ucWhichMoved.ForCropLineToNextControl.X2 = Canvas.GetLeft(imageCropUserControls[0]) + 1;
+                    ucWhichMoved.ForCropLineToNextControl.Y2 = Canvas.GetTop(imageCropUserControls[0]) + 1;
+                    ucWhichMoved.ForCropLineToNextControl.StrokeDashArray = doubleCollectionForLastLine;
+                }
+            }
+        }
+
+        public void UpdateLinesAssociatedToCropUserControls(ucImageCrop ucWhichMoved)
+        {
+            foreach (ucImageCrop uc in imageCropUserControls)
+            {
+                if (uc.Purpose == AppDefs.UC_IMAGE_CROP_PURPOSE.CROP_IMAGE)
+                {
+                    UpdateSpecificLineAssociatedToCropUserControl(uc);
+                }
+            }
         }
 
         public ucDraggableForApps AddThisUserControl(ucDraggableForApps ucDraggableToAdd, 
@@ -674,15 +711,15 @@ namespace ChristmasScratchpadStory
                         {
                             if (tempUc.CoordinatesImageControl != null)
                             {
-                                this.canvasFromForm_WhereToAddThis.Children.Remove(tempUc.CoordinatesImageControl);
+                                (tempUc.CoordinatesImageControl.Parent as Panel)?.Children.Remove(tempUc.CoordinatesImageControl);
                             }
 
                             if (tempUc.CopyControl != null)
                             {
-                                this.canvasFromForm_WhereToAddThis.Children.Remove(tempUc.CopyControl);
+                                (tempUc.CopyControl.Parent as Panel)?.Children.Remove(tempUc.CopyControl);
                             }
 
-                            this.canvasFromForm_WhereToAddThis.Children.Remove(tempUc);
+                            (tempUc.Parent as Panel)?.Children.Remove(tempUc);
                             if (tempUc != null && tempUc.MoveUcDraggable != null)
                             {
                                 tempUc.MoveUcDraggable.StopMoving = true;

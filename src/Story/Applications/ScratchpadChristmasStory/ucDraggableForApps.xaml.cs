@@ -360,8 +360,8 @@ namespace ChristmasScratchpadStory
             {
                 if (parentForm != null)
                 {
-                    parentWindowWidth = (int)parentForm.canvas2.ActualWidth;
-                    parentWindowHeight = (int)parentForm.canvas2.ActualHeight;
+                    parentWindowWidth = (int)parentForm.canvasTop.ActualWidth;
+                    parentWindowHeight = (int)parentForm.canvasTop.ActualHeight;
                 }
             }
         }

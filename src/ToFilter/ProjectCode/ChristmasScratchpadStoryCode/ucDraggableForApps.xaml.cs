@@ -721,6 +721,313 @@ namespace ChristmasScratchpadStory
             UpdateDependencies();
         }
 
+        public void UserControl_MouseDown(object sender, MouseButtonEventArgs e)
+        {
+            if ((e != null) && (e.RightButton == MouseButtonState.Pressed))
+            {
+                return;
+            }
+
+            if (isCopyControl)
+            {
+                HideCopyControlIfNecessary();
+            }
+
+            if (!_isPartOfMenu)
+            {
+                if (Keyboard.IsKeyDown(Key.LeftCtrl) || Keyboard.IsKeyDown(Key.RightCtrl))
+                {
+                    if (AppCurrentContext.GetInstance().SoundActivated && soundPathMouseResize != null && !soundPathMouseResize.Equals(string.Empty) && parentForm != null)
+                    {
+                        parentForm.PlaySound(soundPathMouseResize);
+                    }
+
+                    if (!canBeResized)
+                    {
+                        return;
+                    }
+
+                    _resizingStarted = true;
+                    startResizePoint = new Point(e.GetPosition(this).X, e.GetPosition(this).Y);
+                    startResizeSize = new Size(this.Width, this.Height);
+                }
+                else if (Keyboard.IsKeyDown(Key.LeftShift) || Keyboard.IsKeyDown(Key.RightShift))
+                {
+                    if (!canBeRotated)
+                    {
+                        return;
+                    }
+
+                    //left shift rotates to the left, right shift to the right
+                    bool toTheLeft = Keyboard.IsKeyDown(Key.LeftShift);
+
+                    if (AppPrimaryCurrentContext.GetInstance().PrimaryA.Equals(string.Empty) || AppCurrentContext.GetInstance().ActiveLicenseKey.Equals(string.Empty))
+                    {
+                        if (toTheLeft ? ((angle <= 320) && (angle > 180)) : ((angle >= 50) && (angle < 180)))
+                        {
+                            error = new AppError(AppDefs.ERROR_GUI_TRIAL_MODE_ROTATION_ANGLE, AppPrimaryDefs.ERROR_TYPE_WARNING, AppDefs.ERROR_GUI_TRIAL_MODE_ROTATION_ANGLE_DETAILS, AppDefs.ERROR_GUI_TRIAL_MODE_ROTATION_ANGLE_DETAILS, AppDefs.ERROR_GUI_TRIAL_MODE_ROTATION_ANGLE_TEXT);
+                            error.HandleError(true, false);
+                            return;
+                        }
+                    }
+
+                    angle += toTheLeft ? -AppCurrentContext.GetInstance().RotateImageBy : AppCurrentContext.GetInstance().RotateImageBy;
+                    UpdateRotateTransform();
+                    UpdateImageRotationBasedOnAngle();
+                    RecordIfRecordingIsEnabled();
+                    CallCommand("SELECT", this);
+                }
+                else
+                {
+                    if (isCard && AppDrawACardFromTheDeckCurrentContext.GetInstance().CycleBetweenFaceAndBackWhenClickingCard && !AppDrawACardFromTheDeckCurrentContext.GetInstance().GamingMode)
+                    {
+                        FlipFaceBackForThisCard();
+                    }
+
+                    if (!canBeDragged)
+                    {
+                        return;
+                    }
+
+                    _draggingStarted = true;
+                    //where the control was before dragging (games put a card back there)
+                    _actualStartX = (int)Canvas.GetLeft(this);
+                    _actualStartY = (int)Canvas.GetTop(this);
+
+                    if ((this.angle == 0.0) || (this.angle == 360.0))
+                    {
+                        _mousPosDown = e.GetPosition(this);
+                    }
+                    else if (copyControl != null)
+                    {
+                        _mousPosDown = e.GetPosition(copyControl);
+                    }
+                    else
+                    {
+                        _mousPosDown = new Point((int)this.Width / 2, (int)this.Height / 2);
+                    }
+
+                    _startX = (int)Canvas.GetLeft(this) + (int)_mousPosDown.X;
+                    _startY = (int)Canvas.GetTop(this) + (int)_mousPosDown.Y;
+
+                    this.Opacity = 0.5;
+
+                    if ((copyControl == null) && !isCopyControl)
+                    {
+                        copyControl = AddThisUserControl(this, canvasFromForm_WhereToAddThis, this.IsBackground, soundPath, soundPathMouseEnter, soundPathMouseLeave, soundPathResources, soundPathMouseEnterResources, soundPathMouseLeaveResources, imagePath, imagePathResources, this.Width, this.Height, Canvas.GetTop(this), Canvas.GetLeft(this), Panel.GetZIndex(this) - 1, true);
+                        copyControl.associatedControlForCopyControl = this;
+                        copyControl.isCopyControl = true;
+                        copyControl.coordinatesImageControl.Visibility = Visibility.Hidden;
+                    }
+                    else if ((copyControl != null) && (this.angle != 0))
+                    {
+                        copyControl.associatedControlForCopyControl = this;
+                        copyControl.Width = this.Width;
+                        copyControl.Height = this.Height;
+                        Canvas.SetTop(copyControl, Canvas.GetTop(this));
+                        Canvas.SetLeft(copyControl, Canvas.GetLeft(this));
+                        copyControl.Angle = this.angle;
+                        copyControl.Visibility = Visibility.Hidden;
+                    }
+                }
+            }
+        }
+
+        private void UserControl_MouseMove(object sender, MouseEventArgs e)
+        {
+            if (isCopyControl)
+            {
+                HideCopyControlIfNecessary();
+                return;
+            }
+
+            if (_draggingStarted)
+            {
+                newX = Canvas.GetLeft(this);
+                newY = Canvas.GetTop(this);
+
+                if (copyControl != null)
+                {
+                    _mousPosMove = e.GetPosition(copyControl);
+                }
+                else
+                {
+                    _mousPosMove = e.GetPosition(this);
+                }
+
+                tempXX = _mousPosMove.X + newX - _mousPosDown.X;
+                tempYY = _mousPosMove.Y + newY - _mousPosDown.Y;
+
+                if (newX != tempXX)
+                {
+                    Canvas.SetLeft(this, tempXX);
+                }
+                if (newY != tempYY)
+                {
+                    Canvas.SetTop(this, tempYY);
+                }
+                RecordIfRecordingIsEnabled();
+                UpdateDependencies();
+
+                if (copyControl != null)
+                {
+                    copyControl.Width = this.Width;
+                    copyControl.Height = this.Height;
+                    Canvas.SetTop(copyControl, Canvas.GetTop(this));
+                    Canvas.SetLeft(copyControl, Canvas.GetLeft(this));
+                }
+            }
+            else if (_resizingStarted)
+            {
+                int newWidth = (int)this.Width + ((int)e.GetPosition(this).X - (int)startResizePoint.X);
+                int newHeight = (int)this.Height + ((int)e.GetPosition(this).Y - (int)startResizePoint.Y);
+
+                if (newWidth < _lowerWidthLimit)
+                {
+                    newWidth = _lowerWidthLimit;
+                }
+
+                if (newHeight < _lowerHeightLimit)
+                {
+                    newHeight = _lowerHeightLimit;
+                }
+
+                this.Width = newWidth;
+                this.Height = newHeight;
+                startResizePoint = new Point(e.GetPosition(this).X, e.GetPosition(this).Y);
+                startResizeSize = new Size(this.Width, this.Height);
+
+                e.Handled = true;
+
+                if (btnTempX != null)
+                {
+                    this.btnTempX.Width = this.Width * 0.75;
+                    this.btnTempX.Height = this.Height * 0.75;
+                }
+
+                RecordIfRecordingIsEnabled();
+            }
+        }
+
+        public void RecordIfRecordingIsEnabled()
+        {
+            if (this.isRecording)
+            {
+                lastRecordedX = Canvas.GetLeft(this);
+                lastRecordedY = Canvas.GetTop(this);
+
+                recordedPoints.Add(new Point(lastRecordedX, lastRecordedY));
+                recordedSizePoints.Add(new Size(this.Width, this.Height));
+                recordedAnglePoints.Add(this.angle);
+            }
+        }
+
+        public void UpdateRotateTransform()
+        {
+            rotateTransform.Angle = angle;
+            rotateTransform.CenterX = this.Width / 2;
+            rotateTransform.CenterY = this.Height / 2;
+        }
+
+        /// <summary>
+        /// Makes the (hidden) copy control of this control; the games move cards together with their copy
+        /// </summary>
+        public void CreateCopyControlAfterLoadingProject()
+        {
+            OverrideImageRotation();
+
+            if ((copyControl == null) && !isCopyControl)
+            {
+                copyControl = AddThisUserControl(this, canvasFromForm_WhereToAddThis, this.IsBackground, soundPath, soundPathMouseEnter, soundPathMouseLeave, soundPathResources, soundPathMouseEnterResources, soundPathMouseLeaveResources, imagePath, imagePathResources, this.Width, this.Height, Canvas.GetTop(this), Canvas.GetLeft(this), Panel.GetZIndex(this) - 1, true);
+                copyControl.isCopyControl = true;
+                copyControl.Visibility = Visibility.Hidden;
+
+                if (copyControl.coordinatesImageControl != null)
+                {
+                    copyControl.coordinatesImageControl.Visibility = Visibility.Hidden;
+                }
+
+                this.Opacity = this.savedOpacity / 100.0;
+            }
+        }
+
+        public void UpdateImageRotationBasedOnAngle()
+        {
+            if (isCopyControl)
+            {
+                return;
+            }
+
+            if (angle > 360)
+            {
+                angle -= 360;
+            }
+            if (angle < 0)
+            {
+                angle = 360 - Math.Abs(angle);
+            }
+
+            UpdateRotateTransform();
+        }
+
+        public void OverrideImageRotation()
+        {
+            rotateTransform.Angle = 0;
+            rotateTransform.CenterX = 0;
+            rotateTransform.CenterY = 0;
+        }
+
+        public void UpdateDependencies()
+        {
+            if (!_isPartOfMenu)
+            {
+                if (isCopyControl || _isFromOnlineBrowser)
+                {
+                    if (coordinatesImageControl != null)
+                    {
+                        coordinatesImageControl.Visibility = Visibility.Hidden;
+                    }
+                }
+                else
+                {
+                    if (AppCurrentContext.GetInstance().ShowImageCoordinates)
+                    {
+                        if (coordinatesImageControl.Visibility != Visibility.Visible)
+                        {
+                            coordinatesImageControl.Visibility = Visibility.Visible;
+                        }
+                        Canvas.SetLeft(coordinatesImageControl, Canvas.GetLeft(this));
+                        Canvas.SetTop(coordinatesImageControl, Canvas.GetTop(this) - 25);
+                        string width = this.Width.ToString();
+                        string height = this.Height.ToString();
+                        coordinatesImageControl.Source = bitmapOps.CreateCoordinatesBitmapImage((int)coordinatesImageControl.Width, (int)coordinatesImageControl.Height, (int)Canvas.GetLeft(coordinatesImageControl), (int)Canvas.GetTop(coordinatesImageControl), width, height);
+                    }
+                    else
+                    {
+                        if (coordinatesImageControl.Visibility != Visibility.Hidden)
+                        {
+                            coordinatesImageControl.Visibility = Visibility.Hidden;
+                        }
+                    }
+                }
+            }
+        }
+
+        public void HideCopyControlIfNecessary()
+        {
+            this.Visibility = Visibility.Hidden;
+
+            if (associatedControlForCopyControl != null)
+            {
+                associatedControlForCopyControl.Call_UserControl_MouseUp(associatedControlForCopyControl, null);
+            }
+        }
+
+        public void Call_UserControl_MouseUp(object sender, MouseButtonEventArgs e)
+        {
+            UserControl_MouseUp(sender, e);
+        }
+
         public void UpdateSpecificLineAssociatedToActionUserControl(ucImageCrop ucWhichMoved)
         {
             if (ucWhichMoved != null)
