@@ -544,7 +544,6 @@ namespace ChristmasScratchpadStory.Applications.DrawACardFromTheDeck
                                     if (localacemap <= i)
                                     {
                                         localList.Add(100 + combination[j] * 100 + 1);
-                                        localacemap = localacemap + 1;
                                     }
                                     else
                                     {

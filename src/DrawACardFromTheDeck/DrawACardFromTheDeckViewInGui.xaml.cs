@@ -38,7 +38,7 @@ namespace ChristmasScratchpadStory.Applications.DrawACardFromTheDeck
 
                 //Need at least 4 cards for user + 4 for computer + at least 2 more to play, so 10 cards are needed, but we will have 54 for easier use
                 Reshufle(AppDrawACardFromTheDeckCurrentContext.GetInstance().DecksOfCards[0]);
-                deckForPlayWithComputerHigherCardWins = DrawCardsFromTheEntireDeck(AppDrawACardFromTheDeckCurrentContext.GetInstance().DecksOfCards[0], 5, 5, false, false, canvasForCardsInDeckFor1stGameWithCPU, false, false, false, 4);
+                deckForPlayWithComputerHigherCardWins = DrawCardsFromTheEntireDeck(AppDrawACardFromTheDeckCurrentContext.GetInstance().DecksOfCards[0], 5, 5, false, false, canvasForCardsInDeckFor1stGameWithCPU, false, false, false, 4, null);
 
                 //Line1
                 cpuGamesLine1 = new Line();
@@ -175,6 +175,160 @@ namespace ChristmasScratchpadStory.Applications.DrawACardFromTheDeck
 
                 this.userButtonForPlayWithCPU.Click += new RoutedEventHandler(ButtonCreatedByCodeForPlayCard_Click);
                 this.userButtonEndHandForPlayWithCPU.Click += new RoutedEventHandler(ButtonCreatedByCodeForEndThisHandInPlayWithComputerHigherCardWins_Click);
+                this.userButtonRestartGame.Click += new RoutedEventHandler(ButtonCreatedByRestartingGame_Click);
+            }
+            catch (Exception excp)
+            {
+                error = new AppError(AppDefs.ERROR_GUI_COULD_NOT_PREPARE_GAME,
+                                 AppDefs.ERROR_GUI_COULD_NOT_PREPARE_GAME_DETAILS,
+                                 excp.Message + AppDefs.NEWLINE + excp.StackTrace,
+                                 AppDefs.ERROR_GUI_COULD_NOT_PREPARE_GAME_TEXT);
+                error.HandleError(true);
+            }
+        }
+
+        /// <summary>
+        /// Tabinet table: the computer's hand, the draw pile, the table between the two lines (4 cards face up),
+        /// the gathered piles, the user's hand below the second line; the user plays first
+        /// </summary>
+        public void PreparePlayWithComputerTabinet()
+        {
+            try
+            {
+                cardsDrawnForComputerAndUser = new List<ucDraggableForApps>();
+                playingCardsInUsersHands = new List<ucDraggableForApps>();
+                locationXWhereToPutNewlyDrawnCardsForUser = 0;
+                userJustPlayedACard = false;
+
+                computerCanvas = new Canvas();
+                computerCanvas.Width = 600;
+                computerCanvas.Height = 230;
+                computerCanvas.Background = new SolidColorBrush(Colors.LightBlue);
+                Canvas.SetLeft(computerCanvas, scrollViewer1.HorizontalOffset + (System.Windows.SystemParameters.WorkArea.Width / 2.0) - (computerCanvas.Width / 2.0));
+                Canvas.SetTop(computerCanvas, scrollViewer1.VerticalOffset + 40);
+                canvasTop.Children.Add(computerCanvas);
+
+                canvasForCardsInDeckFor1stGameWithCPU = new Canvas();
+                canvasForCardsInDeckFor1stGameWithCPU.Width = 140;
+                canvasForCardsInDeckFor1stGameWithCPU.Height = 400;
+                canvasForCardsInDeckFor1stGameWithCPU.Background = new SolidColorBrush(Colors.LightBlue);
+                Canvas.SetLeft(canvasForCardsInDeckFor1stGameWithCPU, Canvas.GetLeft(computerCanvas) + computerCanvas.Width + 35);
+                Canvas.SetTop(canvasForCardsInDeckFor1stGameWithCPU, scrollViewer1.VerticalOffset + canvasForCardsInDeckFor1stGameWithCPU.Height / 2.0);
+                canvasTop.Children.Add(canvasForCardsInDeckFor1stGameWithCPU);
+
+                Reshufle(AppDrawACardFromTheDeckCurrentContext.GetInstance().DecksOfCards[0]);
+                deckForPlayWithComputerHigherCardWins = DrawCardsFromTheEntireDeck(AppDrawACardFromTheDeckCurrentContext.GetInstance().DecksOfCards[0], 5, 5, false, false, canvasForCardsInDeckFor1stGameWithCPU, false, false, false, 4, null);
+
+                cpuGamesLine1 = new Line();
+                cpuGamesLine1.X1 = Canvas.GetLeft(computerCanvas);
+                cpuGamesLine1.Y1 = Canvas.GetTop(computerCanvas) + computerCanvas.Height + 5;
+                cpuGamesLine1.X2 = Canvas.GetLeft(computerCanvas) + computerCanvas.Width;
+                cpuGamesLine1.Y2 = cpuGamesLine1.Y1;
+                cpuGamesLine1.Stroke = new SolidColorBrush(Colors.Black);
+                cpuGamesLine1.StrokeThickness = 2;
+                canvasTop.Children.Add(cpuGamesLine1);
+
+                cpuGamesLine2 = new Line();
+                cpuGamesLine2.X1 = cpuGamesLine1.X1;
+                cpuGamesLine2.Y1 = cpuGamesLine1.Y1 + 240;
+                cpuGamesLine2.X2 = cpuGamesLine1.X2;
+                cpuGamesLine2.Y2 = cpuGamesLine2.Y1;
+                cpuGamesLine2.Stroke = new SolidColorBrush(Colors.Black);
+                cpuGamesLine2.StrokeThickness = 2;
+                canvasTop.Children.Add(cpuGamesLine2);
+
+                //the table: the cards played and the cards that can be taken
+                canvasForGamesBetweenTheLines = new Canvas();
+                canvasForGamesBetweenTheLines.Width = cpuGamesLine1.X2 - cpuGamesLine1.X1;
+                canvasForGamesBetweenTheLines.Height = cpuGamesLine2.Y1 - cpuGamesLine1.Y1 - 10;
+                canvasForGamesBetweenTheLines.Background = new SolidColorBrush(Colors.LightGreen);
+                Canvas.SetLeft(canvasForGamesBetweenTheLines, cpuGamesLine1.X1);
+                Canvas.SetTop(canvasForGamesBetweenTheLines, cpuGamesLine1.Y1 + 5);
+                canvasTop.Children.Add(canvasForGamesBetweenTheLines);
+
+                labelWithInstructionsForPlayWithCPU = new TextBlock();
+                labelWithInstructionsForPlayWithCPU.Width = canvasForGamesBetweenTheLines.Width;
+                labelWithInstructionsForPlayWithCPU.Height = 50;
+                labelWithInstructionsForPlayWithCPU.FontSize = 28;
+                Canvas.SetLeft(labelWithInstructionsForPlayWithCPU, 0);
+                Canvas.SetTop(labelWithInstructionsForPlayWithCPU, canvasForGamesBetweenTheLines.Height - labelWithInstructionsForPlayWithCPU.Height);
+                labelWithInstructionsForPlayWithCPU.Text = "Add a card to play, here!";
+                canvasForGamesBetweenTheLines.Children.Add(labelWithInstructionsForPlayWithCPU);
+
+                for (int counter = 0; counter < 4 && deckForPlayWithComputerHigherCardWins.Count > 0; counter++)
+                {
+                    DrawNewCardForTableForGeneralCanvas(250 + counter * 85, 10, canvasForGamesBetweenTheLines).CallBehaveAsNormalImage_Click();
+                }
+
+                int numberOfCards = 6;
+                if (AppPrimaryCurrentContext.GetInstance().PrimaryA.Equals(string.Empty) || AppCurrentContext.GetInstance().ActiveLicenseKey.Equals(string.Empty))
+                {
+                    numberOfCards = 3;
+                    error = new AppError(AppDefs.ERROR_GUI_TRIAL_MODE_TABINET_GAME_NORMALLY_THERE_ARE_6_CARDS_SINCE_IS_TRIAL_YOU_GET_3,
+                                    AppPrimaryDefs.ERROR_TYPE_WARNING,
+                                    AppDefs.ERROR_GUI_TRIAL_MODE_TABINET_GAME_NORMALLY_THERE_ARE_6_CARDS_SINCE_IS_TRIAL_YOU_GET_3_DETAILS,
+                                    AppDefs.ERROR_GUI_TRIAL_MODE_TABINET_GAME_NORMALLY_THERE_ARE_6_CARDS_SINCE_IS_TRIAL_YOU_GET_3_DETAILS,
+                                    AppDefs.ERROR_GUI_TRIAL_MODE_TABINET_GAME_NORMALLY_THERE_ARE_6_CARDS_SINCE_IS_TRIAL_YOU_GET_3_TEXT);
+                    error.HandleError(true, false);
+                }
+
+                gameLogicForTabinet = new AppGameLogicForTabinet(this);
+                gameLogicForTabinet.DrawNewCardFromTheAvailableDeck(true, numberOfCards);
+                ArrangeCardsInComputerDeckForTabinet();
+
+                if (AppPrimaryCurrentContext.GetInstance().PrimaryA.Equals(string.Empty) || AppCurrentContext.GetInstance().ActiveLicenseKey.Equals(string.Empty))
+                {
+                    deckForPlayWithComputerHigherCardWins.Clear();
+                    canvasForCardsInDeckFor1stGameWithCPU.Children.Clear();
+                    error = new AppError(AppDefs.ERROR_GUI_TRIAL_MODE_TABINET_GAME_DOES_NOT_HAVE_A_DECK_OF_CARDS,
+                                    AppPrimaryDefs.ERROR_TYPE_WARNING,
+                                    AppDefs.ERROR_GUI_TRIAL_MODE_TABINET_GAME_DOES_NOT_HAVE_A_DECK_OF_CARDS_DETAILS,
+                                    AppDefs.ERROR_GUI_TRIAL_MODE_TABINET_GAME_DOES_NOT_HAVE_A_DECK_OF_CARDS_DETAILS,
+                                    AppDefs.ERROR_GUI_TRIAL_MODE_TABINET_GAME_DOES_NOT_HAVE_A_DECK_OF_CARDS_TEXT);
+                    error.HandleError(true, false);
+                }
+
+                computerGatheredCards = new Canvas();
+                computerGatheredCards.Width = 200;
+                computerGatheredCards.Height = computerCanvas.Height;
+                computerGatheredCards.Background = new SolidColorBrush(Colors.LightBlue);
+                Canvas.SetLeft(computerGatheredCards, scrollViewer1.HorizontalOffset + 10);
+                Canvas.SetTop(computerGatheredCards, Canvas.GetTop(computerCanvas));
+                canvasTop.Children.Add(computerGatheredCards);
+
+                userGatheredCards = new Canvas();
+                userGatheredCards.Width = 200;
+                userGatheredCards.Height = 220;
+                userGatheredCards.Background = new SolidColorBrush(Colors.LightBlue);
+                Canvas.SetLeft(userGatheredCards, scrollViewer1.HorizontalOffset + 10);
+                Canvas.SetTop(userGatheredCards, cpuGamesLine2.Y1);
+                canvasTop.Children.Add(userGatheredCards);
+
+                userButtonForPlayWithCPU = new Button();
+                userButtonForPlayWithCPU.Width = 100;
+                userButtonForPlayWithCPU.Height = 35;
+                userButtonForPlayWithCPU.Content = "Play Card";
+                userButtonForPlayWithCPU.FontSize = 18;
+                userButtonForPlayWithCPU.Foreground = btnPlayGames.Foreground;
+                userButtonForPlayWithCPU.Background = btnPlayGames.Background;
+                Canvas.SetLeft(userButtonForPlayWithCPU, cpuGamesLine2.X2 - userButtonForPlayWithCPU.Width);
+                Canvas.SetTop(userButtonForPlayWithCPU, cpuGamesLine2.Y2 - userButtonForPlayWithCPU.Height - 2);
+                canvasTop.Children.Add(userButtonForPlayWithCPU);
+
+                userButtonRestartGame = new Button();
+                userButtonRestartGame.Name = "btnRestartTabinet";
+                userButtonRestartGame.Width = 115;
+                userButtonRestartGame.Height = 35;
+                userButtonRestartGame.Content = "Restart Game";
+                userButtonRestartGame.FontSize = 18;
+                userButtonRestartGame.Foreground = btnPlayGames.Foreground;
+                userButtonRestartGame.Background = btnPlayGames.Background;
+                Canvas.SetLeft(userButtonRestartGame, cpuGamesLine2.X2 - userButtonRestartGame.Width);
+                Canvas.SetTop(userButtonRestartGame, cpuGamesLine2.Y2 - userButtonRestartGame.Height - 2);
+                canvasTop.Children.Add(userButtonRestartGame);
+                userButtonRestartGame.Visibility = Visibility.Hidden;
+
+                this.userButtonForPlayWithCPU.Click += new RoutedEventHandler(ButtonCreatedByCodeForPlayCardInTabinet_Click);
                 this.userButtonRestartGame.Click += new RoutedEventHandler(ButtonCreatedByRestartingGame_Click);
             }
             catch (Exception excp)

@@ -188,6 +188,65 @@ namespace ChristmasScratchpadStory.Applications.DrawACardFromTheDeck
 
         }
 
+        public void PlaySound(string song)
+        {
+            tools.PlaySound(song);
+        }
+
+        public void PlaySoundFromResources(string song)
+        {
+            tools.PlaySoundFromResources(song);
+        }
+
+        /// <summary>
+        /// the cards on the main canvas (not their copy controls, not the arrow controls), for the trial limit of 10
+        /// </summary>
+        public int GetDraggableControlsOnMainCanvas()
+        {
+            return GetListOfCardsFromTheCanvas().Count;
+        }
+
+        public AppTools Tools
+        {
+            get { return tools; }
+        }
+
+        public Button UserButtonForPlayWithCPU
+        {
+            get { return userButtonForPlayWithCPU; }
+        }
+
+        public Button UserButtonRestartGame
+        {
+            get { return userButtonRestartGame; }
+        }
+
+        public Canvas CanvasForGamesBetweenTheLines
+        {
+            get { return canvasForGamesBetweenTheLines; }
+        }
+
+        public Canvas CanvasForCardsInDeckFor1stGameWithCPU
+        {
+            get { return canvasForCardsInDeckFor1stGameWithCPU; }
+        }
+
+        private void showAddSpecificCardToCanvasWindow_Click(object sender, RoutedEventArgs e)
+        {
+            if (addSpecificCardToCanvasWindow == null || (addSpecificCardToCanvasWindowHhwndSource != null && addSpecificCardToCanvasWindowHhwndSource.IsDisposed))
+            {
+                addSpecificCardToCanvasWindow = new AddSpecificCardToCanvas(this);
+                addSpecificCardToCanvasWindow.Owner = this;
+                addSpecificCardToCanvasWindow.Show();
+                addSpecificCardToCanvasWindowHhwndSource = PresentationSource.FromVisual(addSpecificCardToCanvasWindow) as HwndSource;
+            }
+            else
+            {
+                addSpecificCardToCanvasWindow.WindowState = WindowState.Normal;
+                addSpecificCardToCanvasWindow.Visibility = Visibility.Visible;
+            }
+        }
+
         public void AppendToLogFile(String contentToAdd, Boolean addNewLine)
         {
             if (addNewLine)
@@ -473,7 +532,7 @@ namespace ChristmasScratchpadStory.Applications.DrawACardFromTheDeck
             catch (Exception ex)
             {
                 error = new AppError(AppDefs.ERROR_GUI_COULD_NOT_ADD_ALL_CARDS_FROM_THE_SPECIFIED_DECK, AppDefs.ERROR_GUI_COULD_NOT_ADD_ALL_CARDS_FROM_THE_SPECIFIED_DECK_DETAILS,
-                    ex.Message + " ", ex.StackTrace, AppDefs.ERROR_GUI_COULD_NOT_ADD_ALL_CARDS_FROM_THE_SPECIFIED_DECK_TEXT);
+                    ex.Message + " " + ex.StackTrace, AppDefs.ERROR_GUI_COULD_NOT_ADD_ALL_CARDS_FROM_THE_SPECIFIED_DECK_TEXT);
                 error.HandleError(true, false);
             }
 
@@ -632,7 +691,7 @@ namespace ChristmasScratchpadStory.Applications.DrawACardFromTheDeck
             catch (Exception ex)
             {
                 error = new AppError(AppDefs.ERROR_GUI_COULD_NOT_ADD_ALL_CARDS_FROM_THE_SPECIFIED_DECK, AppDefs.ERROR_GUI_COULD_NOT_ADD_ALL_CARDS_FROM_THE_SPECIFIED_DECK_DETAILS,
-                    ex.Message + " ", ex.StackTrace, AppDefs.ERROR_GUI_COULD_NOT_ADD_ALL_CARDS_FROM_THE_SPECIFIED_DECK_TEXT);
+                    ex.Message + " " + ex.StackTrace, AppDefs.ERROR_GUI_COULD_NOT_ADD_ALL_CARDS_FROM_THE_SPECIFIED_DECK_TEXT);
                 error.HandleError(true, false);
             }
 

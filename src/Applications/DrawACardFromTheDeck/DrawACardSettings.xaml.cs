@@ -244,7 +244,6 @@ namespace ChristmasScratchpadStory.Applications.DrawACardFromTheDeck
             {
                 this.error = new AppError(AppDefs.ERROR_GUI_COULD_NOT_INITIALIZE_SETTINGS_WINDOW,
                                      AppDefs.ERROR_GUI_COULD_NOT_INITIALIZE_SETTINGS_WINDOW_DETAILS,
-                                     AppDefs.ERROR_GUI_COULD_NOT_INITIALIZE_SETTINGS_WINDOW_DETAILS,
                                      e.Message + " " + e.StackTrace,
                                      AppDefs.ERROR_GUI_COULD_NOT_INITIALIZE_SETTINGS_WINDOW_TEXT);
                 this.error.HandleError(true, false);

@@ -45,7 +45,7 @@ namespace ChristmasScratchpadStory.Applications
         private bool cardsAreAddedNormallyOrRandomlyRotated;
 
         private static AppDrawACardFromTheDeckCurrentContext _appCurrentInstance;
-        DrawACardFromTheDeck parentForm;
+        DrawACardFromTheDeck.DrawACardFromTheDeck parentForm;
 
         ucDraggableForApps lastUcClicked;
         string stringPathForImageToUseForPlaceholder;
@@ -213,8 +213,8 @@ namespace ChristmasScratchpadStory.Applications
 
             if (this.useJokers)
             {
-                deck_aux.Add(deckName + "_jk_b.png", new AppCardFromDeck("jk_b", 15, deck));
-                deck_aux.Add(deckName + "_jk_r.png", new AppCardFromDeck("jk_r", 16, deck));
+                deck_aux.Add(deckName + "_jk_b.png", new AppCardFromDeck("jk_b", 16, deck));
+                deck_aux.Add(deckName + "_jk_r.png", new AppCardFromDeck("jk_r", 15, deck));
             }
 
             return deck_aux;
@@ -328,7 +328,7 @@ namespace ChristmasScratchpadStory.Applications
             set { stringPathForImageToUseForPlaceholder = value; }
         }
 
-        public DrawACardFromTheDeck ParentForm
+        public DrawACardFromTheDeck.DrawACardFromTheDeck ParentForm
         {
             get { return parentForm; }
             set { parentForm = value; }

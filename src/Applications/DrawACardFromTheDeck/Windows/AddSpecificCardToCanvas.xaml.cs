@@ -69,18 +69,17 @@ namespace ChristmasScratchpadStory.Applications.DrawACardFromTheDeck.Windows
                     else if (cnt == 14)
                         cmbCardNumber.Items.Add("K");
                 }
-                else
+
+                //jokers, licensed or not
+                if (cnt == 15)
                 {
-                    if (cnt == 15)
-                    {
-                        if (AppDrawACardFromTheDeckCurrentContext.GetInstance().UseJokers)
-                            cmbCardNumber.Items.Add("RED JOKER");
-                    }
-                    else if (cnt == 16)
-                    {
-                        if (AppDrawACardFromTheDeckCurrentContext.GetInstance().UseJokers)
-                            cmbCardNumber.Items.Add("BLACK JOKER");
-                    }
+                    if (AppDrawACardFromTheDeckCurrentContext.GetInstance().UseJokers)
+                        cmbCardNumber.Items.Add("RED JOKER");
+                }
+                else if (cnt == 16)
+                {
+                    if (AppDrawACardFromTheDeckCurrentContext.GetInstance().UseJokers)
+                        cmbCardNumber.Items.Add("BLACK JOKER");
                 }
             }
             this.cmbCardType.Items.Add("Hearts");

@@ -252,7 +252,7 @@ namespace ChristmasScratchpadStory.Applications.DrawACardFromTheDeck.Windows
                         }
 
                         this.bitmapOps.CreateBitmapFromVisualAndSendToFile(
-                            this.image1, tmpString);
+                            this.parentForm.canvasTop, tmpString);
 
                         if (AppPrimaryCurrentContext.GetInstance().PrimaryA.Equals(String.Empty) ||
                             AppCurrentContext.GetInstance().ActiveLicenseKey.Equals(String.Empty))
@@ -281,18 +281,18 @@ namespace ChristmasScratchpadStory.Applications.DrawACardFromTheDeck.Windows
             ArrayList tmpArrayList = new ArrayList();
             foreach (object child in this.parentForm.canvasTop.Children)
             {
-                if (child is ucDraggable && !((ucDraggable)child).IsCopyControl)
+                if (child is ucDraggableForApps && ((ucDraggableForApps)child).IsCard && !((ucDraggableForApps)child).IsCopyControl)
                 {
                     tmpArrayList.Add(child);
                 }
             }
             Image tmpImage;
-            foreach (ucDraggable ucChild in tmpArrayList)
+            foreach (ucDraggableForApps ucChild in tmpArrayList)
             {
                 tmpImage = new Image();
                 tmpImage.Tag = "Please Register!";
                 tmpImage.Source = this.tools.GetImageFrom("img/please_register.png");
-                this.canvas2.Children.Add(tmpImage);
+                this.parentForm.canvasTop.Children.Add(tmpImage);
                 Canvas.SetLeft(tmpImage, Canvas.GetLeft(ucChild));
                 Canvas.SetTop(tmpImage, Canvas.GetTop(ucChild));
                 tmpImage.Width = ucChild.Width;
@@ -300,7 +300,7 @@ namespace ChristmasScratchpadStory.Applications.DrawACardFromTheDeck.Windows
                 Panel.SetZIndex(tmpImage, Canvas.GetZIndex(ucChild) + 1000000 + 1);
             }
 
-            this.canvas2.UpdateLayout();
+            this.parentForm.canvasTop.UpdateLayout();
         }
         public void RemovePleaseRegisterImagesFromTheMainCanvas()
         {

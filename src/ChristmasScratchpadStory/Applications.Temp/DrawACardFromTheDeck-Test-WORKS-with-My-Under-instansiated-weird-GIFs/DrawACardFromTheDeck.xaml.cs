@@ -204,6 +204,59 @@ namespace ChristmasScratchpadStory.Applications.DrawACardFromTheDeck
             }
         }
         /// <summary>
+        /// Tabinet: the user has put one card of his hand between the lines (on the table) and plays it
+        /// </summary>
+        private void ButtonCreatedByCodeForPlayCardInTabinet_Click(Object sender, RoutedEventArgs e)
+        {
+            try
+            {
+                List<ucDraggableForApps> cardsPlayed = new List<ucDraggableForApps>();
+                foreach (UIElement uiElement in this.canvasTop.Children)
+                {
+                    ucDraggableForApps ucDraggable = uiElement as ucDraggableForApps;
+                    if (ucDraggable != null && ucDraggable.IsCard && !ucDraggable.IsCopyControl &&
+                        Canvas.GetLeft(ucDraggable) > cpuGamesLine1.X1 - ucDraggable.Width / 2 &&
+                        Canvas.GetLeft(ucDraggable) < cpuGamesLine1.X2 &&
+                        Canvas.GetTop(ucDraggable) > cpuGamesLine1.Y1 - ucDraggable.Height / 2 &&
+                        Canvas.GetTop(ucDraggable) < cpuGamesLine2.Y1 - ucDraggable.Height / 2)
+                    {
+                        cardsPlayed.Add(ucDraggable);
+                    }
+                }
+
+                if (cardsPlayed.Count > 1)
+                {
+                    error = new AppError(
+                        AppDefs.ERROR_GUI_YOU_TRIED_TO_PLAY_MORE_THAN_ONE_CARD,
+                        AppPrimaryDefs.ERROR_TYPE_WARNING,
+                        AppDefs.ERROR_GUI_YOU_TRIED_TO_PLAY_MORE_THAN_ONE_CARD_DETAILS,
+                        AppDefs.ERROR_GUI_YOU_TRIED_TO_PLAY_MORE_THAN_ONE_CARD_DETAILS,
+                        AppDefs.ERROR_GUI_YOU_TRIED_TO_PLAY_MORE_THAN_ONE_CARD_TEXT
+                        );
+                    error.HandleError(true, false);
+                    return;
+                }
+                else if (cardsPlayed.Count == 1)
+                {
+                    gameLogicForTabinet.PlayOfCardsSequence.Clear();
+                    gameLogicForTabinet.PlayOfCardsSequence.Add(cardsPlayed[0]);
+                    userJustPlayedACard = true;
+                    gameLogicForTabinet.DecideNextComputerMoveForPLAY_WITH_COMPUTER_TABINET_TABLANETTE();
+                }
+            }
+            catch (Exception ex)
+            {
+                error = new AppError(
+                        AppDefs.ERROR_GUI_THERE_WAS_AN_ISSUE_PLAYING_THE_GAME,
+                        AppDefs.ERROR_GUI_THERE_WAS_AN_ISSUE_PLAYING_THE_GAME_DETAILS,
+                        ex.Message + AppDefs.NEWLINE + ex.StackTrace,
+                        AppDefs.ERROR_GUI_THERE_WAS_AN_ISSUE_PLAYING_THE_GAME_TEXT
+                        );
+                error.HandleError(true, false);
+            }
+        }
+
+        /// <summary>
         /// Errors can show here when canvas is deleted ... !
         /// </summary>
         public void CheckIfGameHasEnded()
@@ -581,7 +634,7 @@ namespace ChristmasScratchpadStory.Applications.DrawACardFromTheDeck
                 {
                     /// The next listener is created on runtime ... !
                     /// 
-                    this.userButtonForPlayWithCPU.Click -= new RoutedEventHandler(ButtonCreatedByCodeForPlayCard_Click);
+                    this.userButtonForPlayWithCPU.Click -= new RoutedEventHandler(ButtonCreatedByCodeForPlayCardInTabinet_Click);
                     this.userButtonRestartGame.Click -= new RoutedEventHandler(ButtonCreatedByRestartingGame_Click);
                 }
                 catch

@@ -77,7 +77,7 @@ namespace ChristmasScratchpadStory.Applications.DrawACardFromTheDeck
                             }
 
                             // get any card within this rectangle, anyone that isnt of the same type as this ace, tells us if whether or not the cards in this rectangle are all aces or not
-                            if (thisCardSuite.Equals(GetCardType(ucDraggableForAppsReferencesInThisRectangle)) == false)
+                            if (ucDraggableForAppsReferencesInThisRectangle.IsCard && thisCardSuite.Equals(GetCardType(ucDraggableForAppsReferencesInThisRectangle)) == false)
                             {
                                 wereAllCardsInThisRectangleWithAnAce = false;
                             }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
@@ -264,6 +265,51 @@ namespace ChristmasScratchpadStory.Applications.DrawACardFromTheDeck
 
                 gameLogicTriPeaksSolitaire = null;
             }
+        }
+
+        /// <summary>
+        /// Prepare the memory game: cards of the first deck in pairs of the same number, shuffled and dealt face down
+        /// </summary>
+        public bool PrepareMemoryGame()
+        {
+            error = new AppError(AppDefs.ERROR_GUI_ALL_CARDS_ON_THE_MAIN_CANVAS_WILL_BE_DELETED_CONTINUE
+                                       , AppPrimaryDefs.ERROR_TYPE_QUESTION
+                                       , AppDefs.ERROR_GUI_ALL_CARDS_ON_THE_MAIN_CANVAS_WILL_BE_DELETED_CONTINUE_DETAILS
+                                       , AppDefs.ERROR_GUI_ALL_CARDS_ON_THE_MAIN_CANVAS_WILL_BE_DELETED_CONTINUE_DETAILS
+                                       , AppDefs.ERROR_GUI_ALL_CARDS_ON_THE_MAIN_CANVAS_WILL_BE_DELETED_CONTINUE_TEXT);
+            error.HandleError(true, false);
+            if (!error.IsOkOrCancel)
+            {
+                return false;
+            }
+
+            CallDeleteAllCardsOnTheCanvas_Click();
+            gameLogicForMemory = new AppGameLogicForMemoryGame(this);
+
+            AppDeckOfCards deck = AppDrawACardFromTheDeckCurrentContext.GetInstance().DecksOfCards[0];
+            //no jokers: each number has 4 cards, so 2 pairs
+            List<AppCardFromDeck> cards = deck.CardsInThisDeck.Values.Cast<AppCardFromDeck>().Where(card => card.CardNumber <= 14).ToList();
+            int cardsPerRow = 13;
+            if (AppPrimaryCurrentContext.GetInstance().PrimaryA.Equals(string.Empty) || AppCurrentContext.GetInstance().ActiveLicenseKey.Equals(string.Empty))
+            {
+                //trial: 10 cards at most on the canvas, so 5 pairs
+                cards = cards.Where(card => card.CardNumber <= 6 && (card.CardType == "c" || card.CardType == "d")).ToList();
+                cardsPerRow = 5;
+            }
+
+            Random random = new Random((int)DateTime.Now.Ticks);
+            cards = cards.OrderBy(card => random.Next()).ToList();
+
+            double cardWidth = AppDrawACardFromTheDeckCurrentContext.GetInstance().CardWidthWhenAddedOnCanvas;
+            for (int i = 0; i < cards.Count; i++)
+            {
+                AddSpecificCardFromSpecificDeckToCanvas(deck.NameOfThisDeck, cards[i].CardNumber, cards[i].CardType
+                                               , scrollViewer1.HorizontalOffset + 30 + (i % cardsPerRow) * (cardWidth + 10)
+                                               , scrollViewer1.VerticalOffset + 60 + (i / cardsPerRow) * (cardWidth / 0.73 + 10)
+                                               , false, canvasTop, false, true);
+            }
+
+            return true;
         }
 
         /// <summary>
