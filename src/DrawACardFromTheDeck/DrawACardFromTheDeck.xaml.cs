@@ -554,6 +554,13 @@ namespace ChristmasScratchpadStory.Applications.DrawACardFromTheDeck
                 tempCardFromDeck.CardNumber = randomSelector.Next(2, 15); //2 up to 14
             }
 
+            //the decks of the unregistered version have no J, Q, K
+            while ((AppPrimaryCurrentContext.GetInstance().PrimaryA.Equals(string.Empty) || AppCurrentContext.GetInstance().ActiveLicenseKey.Equals(string.Empty)) &&
+                   tempCardFromDeck.CardNumber >= 12 && tempCardFromDeck.CardNumber <= 14)
+            {
+                tempCardFromDeck.CardNumber = randomSelector.Next(2, useJokers ? 17 : 15);
+            }
+
             return tempCardFromDeck;
         }
 
@@ -734,7 +741,7 @@ namespace ChristmasScratchpadStory.Applications.DrawACardFromTheDeck
 
                 //**************************
                 //Toggles for ALL THE ELEMENTS
-                else if (e.Key.Equals(Key.F))
+                else if (e.Key.Equals(Key.F) && Keyboard.IsKeyDown(Key.LeftCtrl))
                 {
                     //FLIP ALL FORWARD OR BACKWARD
                     if (Keyboard.IsKeyDown(Key.LeftShift) == true)
@@ -763,7 +770,7 @@ namespace ChristmasScratchpadStory.Applications.DrawACardFromTheDeck
                     }
                     
                 }
-                else if (e.Key.Equals(Key.B))
+                else if (e.Key.Equals(Key.B) && Keyboard.IsKeyDown(Key.LeftCtrl))
                 {
                     //TOGGLE BACKGROUND OR BORDER FOR ALL
                     if (Keyboard.IsKeyDown(Key.LeftShift) == true)
