@@ -229,6 +229,13 @@ namespace ChristmasScratchpadStory.Applications.DrawACardFromTheDeck
             get { return canvasForCardsInDeckFor1stGameWithCPU; }
         }
 
+        private void btnRegister_Click(object sender, RoutedEventArgs e)
+        {
+            EnterLicense enterLicense = new EnterLicense(this);
+            enterLicense.Owner = this;
+            enterLicense.ShowDialog();
+        }
+
         private void showAddSpecificCardToCanvasWindow_Click(object sender, RoutedEventArgs e)
         {
             if (addSpecificCardToCanvasWindow == null || (addSpecificCardToCanvasWindowHhwndSource != null && addSpecificCardToCanvasWindowHhwndSource.IsDisposed))
