@@ -213,8 +213,8 @@ namespace ChristmasScratchpadStory.Applications
 
             if (this.useJokers)
             {
-                deck_aux.Add(deckName + "_jk_b.png", new AppCardFromDeck("jk_b", 15, deck));
-                deck_aux.Add(deckName + "_jk_r.png", new AppCardFromDeck("jk_r", 16, deck));
+                deck_aux.Add(deckName + "_jk_b.png", new AppCardFromDeck("jk_b", 16, deck));
+                deck_aux.Add(deckName + "_jk_r.png", new AppCardFromDeck("jk_r", 15, deck));
             }
 
             return deck_aux;
