@@ -10,7 +10,34 @@ namespace mshtml
 {
 #pragma warning disable 1591
 
-    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable), Guid("332C4425-26CB-11D0-B483-00C04FD90119")]
+    [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable), Guid("626FC520-A41E-11CF-A731-00A0C9082637")]
+    public interface IHTMLDocument
+    {
+        [DispId(1001)]
+        object Script
+        {
+            [DispId(1001), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), TypeLibFunc((short)64)]
+            [return: MarshalAs(UnmanagedType.IDispatch)]
+            get;
+        }
+    }
+
+    [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable), Guid("332C4426-26CB-11D0-B483-00C04FD90119"), DefaultMember("item")]
+    public interface IHTMLFramesCollection2
+    {
+        [DispId(0), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        [return: MarshalAs(UnmanagedType.Struct)]
+        object item([In, MarshalAs(UnmanagedType.Struct)] ref object pvarIndex);
+
+        [DispId(1001)]
+        int length
+        {
+            [DispId(1001), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            get;
+        }
+    }
+
+    [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable), Guid("332C4425-26CB-11D0-B483-00C04FD90119")]
     public interface IHTMLDocument2 : IHTMLDocument
     {
         [DispId(1025)]
@@ -41,7 +68,7 @@ namespace mshtml
         }
     }
 
-    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable), Guid("3050F1FF-98B5-11CF-BB82-00AA00BDCE0B")]
+    [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable), Guid("3050F1FF-98B5-11CF-BB82-00AA00BDCE0B")]
     public interface IHTMLElement
     {
         [DispId(-2147417108)]
@@ -54,7 +81,7 @@ namespace mshtml
     }
 
 
-    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable), DefaultMember("item"), Guid("3050F21F-98B5-11CF-BB82-00AA00BDCE0B")]
+    [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable), DefaultMember("item"), Guid("3050F21F-98B5-11CF-BB82-00AA00BDCE0B")]
     public interface IHTMLElementCollection : IEnumerable
     {
         [DispId(-4), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), TypeLibFunc((short)65)]
@@ -62,7 +89,7 @@ namespace mshtml
         new IEnumerator GetEnumerator();
     }
 
-    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable), Guid("332C4427-26CB-11D0-B483-00C04FD90119"), DefaultMember("item")]
+    [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable), Guid("332C4427-26CB-11D0-B483-00C04FD90119"), DefaultMember("item")]
     public interface IHTMLWindow2 : IHTMLFramesCollection2
     {
         [DispId(1151)]
@@ -74,7 +101,7 @@ namespace mshtml
         }
     }
 
-    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable), Guid("3050F240-98B5-11CF-BB82-00AA00BDCE0B")]
+    [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable), Guid("3050F240-98B5-11CF-BB82-00AA00BDCE0B")]
     public interface IHTMLImgElement
     {
         [DispId(2016)]
