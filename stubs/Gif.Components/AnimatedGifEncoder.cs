@@ -97,7 +97,7 @@ namespace Gif.Components
             });
 
             GifFrameMetadata frameMetadata = frame.Frames.RootFrame.Metadata.GetGifMetadata();
-            frameMetadata.FrameDelay = this.delay / 10;
+            frameMetadata.FrameDelay = (int)System.Math.Round(this.delay / 10.0);
             frameMetadata.DisposalMethod = useTransparent ? GifDisposalMethod.RestoreToBackground : GifDisposalMethod.Unspecified;
 
             if (this.gif == null)
