@@ -35,7 +35,7 @@ namespace ChristmasScratchpadStory.Tests
                 foreach (object image in list)
                 {
                     // AppGenericObject (GenericObject1 = path), or the path itself (InitializeListOfTestImages)
-                    var path = image is AppGenericObject generic ? generic.GenericObject1 : image.ToString();
+                    var path = (image is AppGenericObject generic ? generic.GenericObject1 : image).ToString();
                     Assert.True(keys.Contains(path.ToLowerInvariant().Replace(" ", "%20")), method.Name + ": " + path + " not in " + assemblyName);
                 }
             }
