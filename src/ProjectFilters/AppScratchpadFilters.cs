@@ -5,7 +5,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
-using ChristmasScratchpadStory;
 using WPFProjectFilters;
 using Bitmap = System.Drawing.Bitmap;
 using Color = System.Drawing.Color;
@@ -25,7 +24,7 @@ namespace ProjectFilters
         /// <returns>the filtered image as a PNG-backed BitmapImage, already loaded (its stream may be closed)</returns>
         public BitmapImage FilterImage(object filter, ImageSource source, AppFilterContainerObject parameters)
         {
-            using (Bitmap bmp = new AppBitmapOperations().GetBitmapFromImageSource(source))
+            using (Bitmap bmp = GetBitmap(source))
             {
                 if (parameters != null && parameters.Property1 is Geometry)
                 {
@@ -47,9 +46,26 @@ namespace ProjectFilters
         /// </summary>
         public List<AppColorPaletteChip> GetColorPallete(ImageSource source)
         {
-            using (Bitmap bmp = new AppBitmapOperations().GetBitmapFromImageSource(source))
+            using (Bitmap bmp = GetBitmap(source))
             {
                 return GetColorPalleteOfBitmap(bmp);
+            }
+        }
+
+        /// <summary>
+        /// the image as a 32 bpp ARGB bitmap (through PNG, as AppBitmapOperations.GetBitmapFromImageSource does)
+        /// </summary>
+        public static Bitmap GetBitmap(ImageSource source)
+        {
+            PngBitmapEncoder encoder = new PngBitmapEncoder();
+            encoder.Frames.Add(BitmapFrame.Create((BitmapSource)source));
+            using (MemoryStream stream = new MemoryStream())
+            {
+                encoder.Save(stream);
+                using (Bitmap png = new Bitmap(stream))
+                {
+                    return new Bitmap(png);
+                }
             }
         }
 
@@ -95,17 +111,7 @@ namespace ProjectFilters
 
             if (filter is F)
             {
-                F f = (F)filter;
-                int mirror = f == F.MIRROR_HORIZONTAL ? 1 : f == F.MIRROR_VERTICAL ? 2
-                    : f == F.MIRROR_HORIZONTAL_AND_VERTICAL || f == F.MIRROR_HORIZONTAL_VERTICAL ? 3 : 0;
-                if (mirror > 0)
-                {
-                    using (Bitmap argb = ToBitmap(px, w, h))
-                    {
-                        return AppBitmapOperations.GetBitmapInARGBArray(argb, mirror);
-                    }
-                }
-                px = Apply(f, px, ref w, ref h, p);
+                px = Apply((F)filter, px, ref w, ref h, p);
             }
             else if (filter is AppFilterDefinitions.REPLACE_CHANNELS_WITH_SPECIFIED_CHANNELS)
             {
@@ -170,6 +176,9 @@ namespace ProjectFilters
             int width = w, height = h;
             switch (f)
             {
+                case F.MIRROR_HORIZONTAL: case F.MIRROR_VERTICAL: case F.MIRROR_HORIZONTAL_AND_VERTICAL: case F.MIRROR_HORIZONTAL_VERTICAL:
+                    bool flipX = f != F.MIRROR_VERTICAL, flipY = f != F.MIRROR_HORIZONTAL;
+                    return Remap(px, w, h, w, h, (x, y) => (flipX ? width - 1 - x : x, flipY ? height - 1 - y : y), 0);
                 case F.TO_GRAY_SCALE:
                     return Gray(px, ToDouble(p.Property1, 0.299), ToDouble(p.Property2, 0.587), ToDouble(p.Property3, 0.114));
                 case F.GRAYSCALE_BT709: case F.GrayscaleBT709: case F.GRAYSCALE_BT709_PRECISE:

@@ -26,7 +26,7 @@ namespace WPFProjectFilters
         public List<BitmapImage> CropBasedOnRowsAndColumns(ImageSource source, int rows, int columns)
         {
             AppScratchpadFilters filters = new AppScratchpadFilters();
-            using (Bitmap bmp = new ChristmasScratchpadStory.AppBitmapOperations().GetBitmapFromImageSource(source))
+            using (Bitmap bmp = AppScratchpadFilters.GetBitmap(source))
             {
                 return filters.CropBitmapIntoRowsAndColumns(bmp, rows, columns).Select(tile =>
                 {
