@@ -176,7 +176,7 @@ namespace ChristmasScratchpadStory
                         if (ctl is Image)
                         {
                             Image imgToDispose = (Image)ctl;
-                            if (imgToDispose.Source is BitmapImage)
+                            if (imgToDispose.Source is BitmapImage && imgToDispose != this.imgOriginal)
                             {
                                 BitmapImage bitmapToDispose = (BitmapImage)imgToDispose.Source;
                                 this.bitmapOps.DisposeBitmapImage(bitmapToDispose);
@@ -808,7 +808,7 @@ namespace ChristmasScratchpadStory
                     if (ctl is Image)
                     {
                         Image imgToDispose = (Image)ctl;
-                        if (imgToDispose.Source is BitmapImage)
+                        if (imgToDispose.Source is BitmapImage && imgToDispose != this.imgOriginal)
                         {
                             BitmapImage bitmapToDispose = (BitmapImage)imgToDispose.Source;
                             imgToDispose.Source = null;

@@ -48,7 +48,7 @@ namespace ChristmasScratchpadStory.ImageFilters
                 this.rdoAlpha.IsEnabled = false;
                 this.chkApplyToAllInCanvas.IsEnabled = false;
                 this.rdoRedGreenBlue.IsChecked = true;
-                this.txtPleaseRegister.Visibility = System.Windows.Visibility.Hidden;
+                this.txtPleaseRegister.Visibility = System.Windows.Visibility.Visible;
             }
         }
 

@@ -57,7 +57,7 @@ namespace ChristmasScratchpadStory.ImageFilters
 
                     //Apply the filter
                     this.parentWindow.LastUcClicked.image1.Source = (System.Windows.Media.ImageSource)filter.FilterImage(
-                        AppFilterDefinitions.WATER_WAVE,
+                        AppFilterDefinitions.INDIVIDUAL_FILTERS.WATER_WAVE,
                         this.parentWindow.LastUcClicked.image1.Source,
                         filterContainerObject);
 
