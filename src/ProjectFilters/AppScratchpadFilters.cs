@@ -171,7 +171,8 @@ namespace ProjectFilters
             if (new[] { F.ADAPTIVE_SMOOTHING, F.BRADLEY, F.CANNY_EDGE_DETECTOR, F.DIFFERENCE_EDGE_DETECTOR, F.EDGE_DETECTOR, F.EMBOSS,
                 F.HOMOGENITY_EDGE_DETECTOR, F.ROBERTS_CROSS_EDGE_DETECTOR, F.SMART_THRESHOLD_PRECISE, F.SOBEL_MONO }.Contains(f))
             {
-                gray = Plane(px, c => ToDouble(p.Property1, 0.2125) * R(c) + ToDouble(p.Property2, 0.7154) * G(c) + ToDouble(p.Property3, 0.0721) * B(c));
+                double cr = ToDouble(p.Property1, 0.2125), cg = ToDouble(p.Property2, 0.7154), cb = ToDouble(p.Property3, 0.0721);
+                gray = Plane(px, c => cr * R(c) + cg * G(c) + cb * B(c));
             }
             int width = w, height = h;
             switch (f)
