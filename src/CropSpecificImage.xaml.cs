@@ -188,7 +188,7 @@ namespace ChristmasScratchpadStory
                             contourUc.IsFiltered = true;
                             contourUc.image1.Source = contourRender;
                             ucDraggable addedContourUc = mainWindow.AddThisUserControlInMiddleOfScreen(contourUc, false, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, 200, 200);
-                            contourUc.Angle = lastUc.Angle;
+                            addedContourUc.Angle = lastUc.Angle;
                             bitmapOps.CheckIfImageSourceIsBitmapImageAndIfItIsDisposeIt(contourUc.image1.Source);
                             bitmapOps.DisposeBitmapImage(transparentImage);
 
@@ -197,9 +197,6 @@ namespace ChristmasScratchpadStory
                             addedContourUc.image1.Source = contourBitmapImage;
                             contourBitmap.Dispose();
                         }
-
-                        bitmapOps.CheckIfImageSourceIsBitmapImageAndIfItIsDisposeIt(originalSource);
-                        bitmapOps.DisposeBitmapImage(originalBitmap);
                     }
                     else
                     {

@@ -2198,6 +2198,8 @@ namespace ChristmasScratchpadStory {
                 currentTopPosition += 20;
                 Canvas.SetLeft(newDuplicate, Canvas.GetLeft(this) + currentLeftPosition);
                 Canvas.SetTop(newDuplicate, Canvas.GetTop(this) + currentTopPosition);
+                Canvas.SetLeft(newDuplicate.copyControl, Canvas.GetLeft(this) + currentLeftPosition);
+                Canvas.SetTop(newDuplicate.copyControl, Canvas.GetTop(this) + currentTopPosition);
 
                 newDuplicate.image1.Source = interfaceForFilters.LeaveOnlyTheFollowingChannels(AppFilterDefinitions.SET_CHANNEL_VALUE_WITH_SPECIFIED_ENUM_VALUE.REMOVE_RED, newDuplicate.image1.Source);
                 newDuplicate.image1.ToolTip = "Red Channel Removed";
@@ -2766,7 +2768,7 @@ namespace ChristmasScratchpadStory {
                 if (!(parentForm == null) && !(parentForm.LastUcClicked == null)) {
                     AppFilterContainerObject filterContainerObject = new AppFilterContainerObject();
                     ImageSource imageSource = parentForm.LastUcClicked.image1.Source;
-                    BitmapImage bitmapImage = (BitmapImage)imageSource;
+                    BitmapImage bitmapImage = imageSource as BitmapImage;
                     AppFilterDefinitions.INDIVIDUAL_FILTERS individualFilters = AppFilterDefinitions.INDIVIDUAL_FILTERS.INVERT_TRANSPARENCY;
                     AppScratchpadFilters scratchPadFilters = new AppScratchpadFilters();
 
@@ -2801,7 +2803,7 @@ namespace ChristmasScratchpadStory {
                 foreach (ucDraggable ucDraggable in ucDraggables) {
                     filterContainerObject = new AppFilterContainerObject();
                     imageSource = ucDraggable.image1.Source;
-                    bitmapImage = (BitmapImage)imageSource;
+                    bitmapImage = imageSource as BitmapImage;
                     individualFilters = AppFilterDefinitions.INDIVIDUAL_FILTERS.INVERT_TRANSPARENCY;
                     scratchPadFilters = new AppScratchpadFilters();
 
@@ -2840,7 +2842,7 @@ namespace ChristmasScratchpadStory {
             try {
                 AppFilterContainerObject filterContainerObject = new AppFilterContainerObject();
                 ImageSource imageSource = parentForm.LastUcClicked.image1.Source;
-                BitmapImage bitmapImage = (BitmapImage)imageSource;
+                BitmapImage bitmapImage = imageSource as BitmapImage;
                 AppFilterDefinitions.INDIVIDUAL_FILTERS individualFilters = AppFilterDefinitions.INDIVIDUAL_FILTERS.REMOVE_TRANSPARENT_SIDES;
                 AppScratchpadFilters scratchPadFilters = new AppScratchpadFilters();
 

@@ -51,7 +51,7 @@ namespace ChristmasScratchpadStory
                 {
                     canta[i] = new System.Windows.Media.MediaPlayer();
                 }
-                canta[i].Open(new Uri(song, UriKind.Relative));
+                canta[i].Open(new Uri(song, UriKind.RelativeOrAbsolute));
                 canta[i].Play();
                 i++;
                 if (i >= 10)
@@ -69,7 +69,7 @@ namespace ChristmasScratchpadStory
                 {
                     cantaOneInstance = new System.Windows.Media.MediaPlayer();
                 }
-                cantaOneInstance.Open(new Uri(song, UriKind.Relative));
+                cantaOneInstance.Open(new Uri(song, UriKind.RelativeOrAbsolute));
                 cantaOneInstance.Play();
             }
         }
