@@ -131,14 +131,18 @@ namespace ChristmasScratchpadStory
         public DrawingBitmap GetBitmapFromBitmapSource(BitmapSource bitmapSource)
         {
             //https://stackoverflow.com/questions/51395495/cannot-convert-imagesource-to-le-system-drawing-bitmap
+            bitmapSource = new FormatConvertedBitmap(bitmapSource, MediaPixelFormats.Bgra32, null, 0);
             int width = bitmapSource.PixelWidth;
             int height = bitmapSource.PixelHeight;
             int stride = width * ((bitmapSource.Format.BitsPerPixel + 7) / 8);
             var ptr = Marshal.AllocHGlobal(height * stride);
             bitmapSource.CopyPixels(new System.Windows.Int32Rect(0, 0, width, height), ptr, height * stride, stride);
-            var bitmap = new DrawingBitmap(width, height, stride, DrawingImaging.PixelFormat.Format32bppPArgb, ptr);
+            var bitmap = new DrawingBitmap(width, height, stride, DrawingImaging.PixelFormat.Format32bppArgb, ptr);
+            DrawingBitmap managedBitmap = new DrawingBitmap(bitmap);
+            bitmap.Dispose();
+            Marshal.FreeHGlobal(ptr);
 
-            return bitmap;
+            return managedBitmap;
         }
 
         public DrawingBitmap AddPleaseRegisterToBitmap(DrawingBitmap inputBitmap)
@@ -495,7 +499,7 @@ namespace ChristmasScratchpadStory
                         B = ImgPtr[0];
                         G = ImgPtr[1];
                         R = ImgPtr[2];
-                        A = ImgPtr[3];
+                        A = bytesPerPixel == 4 ? ImgPtr[3] : 255;
 
                         a[x, y] = A;
                         r[x, y] = R;
@@ -519,7 +523,7 @@ namespace ChristmasScratchpadStory
             unsafe
             {
                 byte* ImgPtr = (byte*)(void*)returnQuadData.Scan0;
-                int bytesPerPixel = BytesPerPixel(bmp.PixelFormat);
+                int bytesPerPixel = BytesPerPixel(returnQuad.PixelFormat);
                 int nOffset = returnQuadData.Stride - returnQuadData.Width * bytesPerPixel;
 
                 for (int y = 0; y < returnQuadData.Height; ++y)

@@ -137,6 +137,8 @@ namespace ChristmasScratchpadStory {
                 if (internalError.IsOkOrCancel) {
                     AppAutomaticMovementUserPath newPath = new AppAutomaticMovementUserPath();
                     newPath.RecordedPoints.AddRange(recordingStartedOnThisControl.RecordedPoints);
+                    newPath.RecordedSizePoints.AddRange(recordingStartedOnThisControl.RecordedSizePoints);
+                    newPath.RecordedAnglePoints.AddRange(recordingStartedOnThisControl.RecordedAnglePoints);
                     System.Xml.XmlDocument xmlDoc = xmlOps.CreateXMLDocumentForUserPath(newPath);
                     if (xmlDoc == null) {
                         if (xmlOps.error.ErrorNumber != 0) {
@@ -166,6 +168,8 @@ namespace ChristmasScratchpadStory {
                 if (error.IsOkOrCancel) {
                     AppAutomaticMovementUserPath newPath = new AppAutomaticMovementUserPath();
                     newPath.RecordedPoints.AddRange(recordingStartedOnThisControl.RecordedPoints);
+                    newPath.RecordedSizePoints.AddRange(recordingStartedOnThisControl.RecordedSizePoints);
+                    newPath.RecordedAnglePoints.AddRange(recordingStartedOnThisControl.RecordedAnglePoints);
                     System.Xml.XmlDocument xmlDoc = xmlOps.CreateXMLDocumentForUserPath(newPath);
                     if (xmlDoc == null) {
                         if (xmlOps.error.ErrorNumber != 0) {

@@ -1920,8 +1920,6 @@ namespace ChristmasScratchpadStory
                         {
                             if (pathElementNode != null)
                             {
-                                ucDraggable draggableControl = new ucDraggable();
-
                                 int j = 0;
 
                                 XmlNode xNode36 = pathElementNode.SelectSingleNode("POINT.X");
