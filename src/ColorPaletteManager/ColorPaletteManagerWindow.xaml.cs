@@ -72,6 +72,8 @@ namespace ChristmasScratchpadStory.ColorPaletteManager
                     newImgCrop = new ucImageCrop(this.mainWindow.LastUcClicked);
                     newImgCrop.Width = 50;
                     newImgCrop.Height = 50;
+                    newImgCrop.Opacity = 1.0;
+                    newImgCrop.image1.Source = new AppBitmapOperations().CreateImageWithThisColor(50, 50, Color.FromArgb(chip.Color.A, chip.Color.R, chip.Color.G, chip.Color.B));
                     Canvas.SetLeft(newImgCrop, panelLeftX);
                     Canvas.SetTop(newImgCrop, panelRightY);
 
