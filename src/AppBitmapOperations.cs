@@ -594,9 +594,11 @@ namespace ChristmasScratchpadStory
             PngBitmapEncoder enc = new PngBitmapEncoder();
             enc.Frames.Add(BitmapFrame.Create(croppedBitmap));
             enc.Save(ms);
+            ms.Position = 0;
 
             BitmapImage newImage = new BitmapImage();
             newImage.BeginInit();
+            newImage.CacheOption = BitmapCacheOption.OnLoad;
             newImage.StreamSource = ms;
             newImage.EndInit();
             return newImage;
