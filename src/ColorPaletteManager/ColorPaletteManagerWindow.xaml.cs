@@ -72,8 +72,7 @@ namespace ChristmasScratchpadStory.ColorPaletteManager
                     newImgCrop = new ucImageCrop(this.mainWindow.LastUcClicked);
                     newImgCrop.Width = 50;
                     newImgCrop.Height = 50;
-                    newImgCrop.Opacity = 1.0;
-                    newImgCrop.image1.Source = new AppBitmapOperations().CreateImageWithThisColor(50, 50, Color.FromArgb(chip.Color.A, chip.Color.R, chip.Color.G, chip.Color.B));
+                    newImgCrop.image1.Source = new AppBitmapOperations().CreateImageWithThisColor(50, 50, Color.FromRgb(chip.Color.R, chip.Color.G, chip.Color.B));
                     Canvas.SetLeft(newImgCrop, panelLeftX);
                     Canvas.SetTop(newImgCrop, panelRightY);
 
@@ -86,6 +85,7 @@ namespace ChristmasScratchpadStory.ColorPaletteManager
                     }
 
                     this.canvas2.Children.Add(newImgCrop);
+                    newImgCrop.Opacity = 1.0;
 
                     if (countForChipsAdded >= (int)this.slider1.Value)
                     {
