@@ -85,6 +85,7 @@ namespace ChristmasScratchpadStory.ColorPaletteManager
                     }
 
                     this.canvas2.Children.Add(newImgCrop);
+                    newImgCrop.Opacity = 1.0;
 
                     if (countForChipsAdded >= (int)this.slider1.Value)
                     {
