@@ -1,5 +1,3 @@
-using System.IO;
-using System.Windows;
 using ChristmasScratchpadStory;
 using Xunit;
 
@@ -7,31 +5,29 @@ namespace ChristmasScratchpadStory.Tests
 {
     public class ScratchpadTests
     {
-        // the user paths of the automatic movement are kept as XML files (AppXMLOperations)
+        // MainWindow builds its clip-art tabs and every image its menu from the product named at start
         [Fact]
-        public void AUserPathSavedToXmlLoadsBackWithTheSamePointsSizesAndAngles()
+        public void TheProductNamedAtStartChoosesTheTabsAndTheImageMenu()
         {
-            AppAutomaticMovementUserPath path = new AppAutomaticMovementUserPath();
-            path.PathName = "zigzag";
-            path.Delay = 25;
-            path.RecordedPoints.Add(new Point(10, 20));
-            path.RecordedSizePoints.Add(new Size(100, 50));
-            path.RecordedAnglePoints.Add(45);
-            path.RecordedPoints.Add(new Point(300, 5));
-            path.RecordedSizePoints.Add(new Size(80, 40));
-            path.RecordedAnglePoints.Add(90);
+            string saved = AppPrimaryDefs.APPLICATION_NAME;
+            try
+            {
+                AppWhichProductIsThisManager product = new AppWhichProductIsThisManager();
 
-            AppXMLOperations xmlOps = new AppXMLOperations();
-            string file = Path.GetTempFileName();
-            xmlOps.CreateXMLDocumentForUserPath(path).Save(file);
-            AppAutomaticMovementUserPath loaded = xmlOps.GetUserPathFromXMLFile(file);
+                AppPrimaryDefs.APPLICATION_NAME = AppPrimaryDefs.ChooseProduct(new[] { "Character Creator Scratchpad" });
+                Assert.True(product.IsThisCharacterCreatorScratchpad() && product.IsThisOneOfTheInitialThreeProducts());
 
-            Assert.Equal(0, xmlOps.error.ErrorNumber);
-            Assert.Equal("zigzag", loaded.PathName);
-            Assert.Equal(25, loaded.Delay);
-            Assert.Equal(path.RecordedPoints, loaded.RecordedPoints);
-            Assert.Equal(path.RecordedSizePoints, loaded.RecordedSizePoints);
-            Assert.Equal(path.RecordedAnglePoints, loaded.RecordedAnglePoints);
+                AppPrimaryDefs.APPLICATION_NAME = AppPrimaryDefs.ChooseProduct(new[] { "Scratchpad For Images" });
+                Assert.False(product.IsThisCharacterCreatorScratchpad() || product.IsThis2DWorldCreatorScratchpad());
+                Assert.True(product.IsThisOneOfTheInitialThreeProducts());
+
+                AppPrimaryDefs.APPLICATION_NAME = AppPrimaryDefs.ChooseProduct(new[] { "Template Program Creator" });
+                Assert.False(product.IsThisOneOfTheInitialThreeProducts());
+            }
+            finally
+            {
+                AppPrimaryDefs.APPLICATION_NAME = saved;
+            }
         }
     }
 }

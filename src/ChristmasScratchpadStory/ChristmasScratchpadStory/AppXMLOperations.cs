@@ -1920,7 +1920,6 @@ namespace ChristmasScratchpadStory
                         {
                             if (pathElementNode != null)
                             {
-
                                 int j = 0;
 
                                 XmlNode xNode36 = pathElementNode.SelectSingleNode("POINT.X");
