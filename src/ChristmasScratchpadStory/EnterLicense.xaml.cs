@@ -55,7 +55,7 @@ namespace ChristmasScratchpadStory
             {
                 string s = new TextRange(richTextBox1.Document.ContentStart, richTextBox1.Document.ContentEnd).Text;
 
-                if (s.Equals(String.Empty))
+                if (s.Trim().Equals(String.Empty))
                 {
                     error = new AppError(AppPrimaryDefs.ERROR_ENTER_LICENSE_LICENSE_NOT_VALID,
                         AppPrimaryDefs.ERROR_TYPE_WARNING,
