@@ -7,13 +7,8 @@ using System.Xml.Serialization;
 using Microsoft.Win32;
 using System.Windows.Threading;
 using System.Windows.Automation;
-using WindowsFormsApplication1;
 using System.Drawing.Drawing2D;
-using WPFProjectFilters.FeatureExtensions;
-using WPFProjectFilters.CoalesceImageLibrary;
-using CardsGameImageDataExtractor;
 using System.Windows.Resources;
-using Ez;
 
 namespace ChristmasScratchpadStory
 {
@@ -34,6 +29,21 @@ namespace ChristmasScratchpadStory
 			}
 			catch { }
 			finally { editTextProperties.SelectionChangedEventResponsive = true; }
+		}
+
+		/// <summary>
+		/// Shows the back cover of a card showing its face and the face of a card showing its back cover; other controls stay as they are
+		/// </summary>
+		public void FlipFaceBackForThisCard()
+		{
+			if (!isCard || isCopyControl || string.IsNullOrEmpty(faceValueOfThisCardPathToResources) || string.IsNullOrEmpty(backCoverValueOfThisCardPathToResources))
+			{
+				return;
+			}
+
+			showsFaceValueImageOrBack = !showsFaceValueImageOrBack;
+			_isFiltered = false;
+			ImagePathResources = showsFaceValueImageOrBack ? faceValueOfThisCardPathToResources : backCoverValueOfThisCardPathToResources;
 		}
 
 		#region Declaring Fields and Properties, Further Control
