@@ -118,7 +118,7 @@ namespace ChristmasScratchpadStory
         }
 
         /// <summary>
-        /// Takes the images of the page shown (img elements, read late-bound from the browser's document)
+        /// Takes the images of the page shown (the img elements of the browser's document)
         /// through AppFileOperations onto canvas2; images already taken are skipped by AppFileOperations.
         /// </summary>
         private void btnProcessPage_Click(object sender, RoutedEventArgs e)
@@ -129,13 +129,13 @@ namespace ChristmasScratchpadStory
 
             try
             {
-                dynamic document = webBrowser1.Document;
+                IHTMLDocument2 document = webBrowser1.Document as IHTMLDocument2;
                 if (document == null)
                 {
                     return;
                 }
-                dynamic images = document.images;
-                int numberOfImages = images.length;
+                List<IHTMLImgElement> imageElements = document.images.Cast<IHTMLImgElement>().ToList();
+                int numberOfImages = imageElements.Count;
 
                 if (AppCurrentContext.GetInstance().ProgressBarInOnlineBrowser)
                 {
@@ -155,13 +155,12 @@ namespace ChristmasScratchpadStory
                         break;
                     }
 
-                    dynamic imageElement = images.item(i);
-                    string imageUri = imageElement.src;
+                    string imageUri = imageElements[i].src;
 
                     progressManager.ChangeStatus("Retrieving image " + (i + 1) + " of " + numberOfImages);
                     progressManager.ChangeProgress(100.0 * (i + 1) / numberOfImages);
 
-                    System.Drawing.Bitmap bitmap = fileOperations.DownloadImageFromSRC(imageUri, imageElement as IHTMLElement);
+                    System.Drawing.Bitmap bitmap = fileOperations.DownloadImageFromSRC(imageUri, (IHTMLElement)imageElements[i]);
                     if (bitmap != null)
                     {
                         AddImageToOnlineCanvas(bitmap, imageUri);
