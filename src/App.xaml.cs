@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Windows;
+using ChristmasScratchpadStory.Applications.DrawACardFromTheDeck;
 
 namespace ChristmasScratchpadStory
 {
@@ -20,7 +21,14 @@ namespace ChristmasScratchpadStory
 
             CreateWorkingFolders();
 
-            MainWindow = new MainWindow();
+            if (AppPrimaryDefs.APPLICATION_NAME.Equals("Draw A Card From The Deck"))
+            {
+                MainWindow = new DrawACardFromTheDeck();
+            }
+            else
+            {
+                MainWindow = new MainWindow();
+            }
             MainWindow.Show();
         }
 

@@ -57,7 +57,7 @@ namespace ChristmasScratchpadStory.Tests
                 Assert.Contains(path, cards);
 
             var program = Keys("ChristmasScratchpadStory");
-            foreach (var path in new[] { "img/arrows.png", "img/ban4.png", "img/please_register.png", "sunet/chime_up.wav" })
+            foreach (var path in new[] { "img/arrows.png", "img/ban4.png", "img/please_register.png", "sunet/chime_up.wav", "img/framework/info.png", "img/framework/thunder%20bolt.png", "img/framework/x.png", "img/framework/question.png" })
                 Assert.Contains(path, program);
         }
     }
