@@ -261,8 +261,7 @@ namespace ChristmasScratchpadStory.Applications.DrawACardFromTheDeck
                 }
                 else
                 {
-                    newCardOnScreen.ImagePathResources = "backs/" +
-                                                            tempAvailableDecksList[tempRandomDeckIndex].BackCover;
+                    newCardOnScreen.ImagePathResources = newCardOnScreen.BackCoverValueOfThisCardPathToResources;
                     newCardOnScreen.ShowsFaceValueImageOrBack = false;
                 }
 
