@@ -778,13 +778,13 @@ namespace ChristmasScratchpadStory.Applications.DrawACardFromTheDeck
             this.chkDeckBordered.IsChecked = true;
             this.chkDeckBorderedAllowDuplicates.IsChecked = true;
 
-            this.chkDeckOrnamental.IsChecked = true;
+            this.chkDeckOrnamental.IsChecked = this.chkDeckOrnamental.IsEnabled; //trial: the other decks stay unused
             this.chkDeckOrnamentalAllowDuplicates.IsChecked = true;
 
-            this.chkDeckSimple.IsChecked = true;
+            this.chkDeckSimple.IsChecked = this.chkDeckSimple.IsEnabled;
             this.chkDeckSimpleAllowDuplicates.IsChecked = true;
 
-            this.chkDeckWhite.IsChecked = true;
+            this.chkDeckWhite.IsChecked = this.chkDeckWhite.IsEnabled;
             this.chkDeckWhiteAllowDuplicates.IsChecked = true;
 
             this.txtArrangeHorizontallyCardsPerRow.Text = "5";

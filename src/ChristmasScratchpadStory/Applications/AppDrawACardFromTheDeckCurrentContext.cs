@@ -117,7 +117,7 @@ namespace ChristmasScratchpadStory.Applications
 
             deck = new AppDeckOfCards();
             deck.NameOfThisDeck = "ornamental";
-            deck.IsDeckUsed = true;
+            deck.IsDeckUsed = !AppPrimaryCurrentContext.GetInstance().PrimaryA.Equals(string.Empty) && !AppCurrentContext.GetInstance().ActiveLicenseKey.Equals(string.Empty); //trial: the first deck only
             deck.IsAllowingDuplicates = false; // each deck will do its thing, independent of the others.
 
             deck.CardsInThisDeck = GetDeckFor(deck);
@@ -127,7 +127,7 @@ namespace ChristmasScratchpadStory.Applications
 
             deck = new AppDeckOfCards();
             deck.NameOfThisDeck = "simple";
-            deck.IsDeckUsed = true;
+            deck.IsDeckUsed = !AppPrimaryCurrentContext.GetInstance().PrimaryA.Equals(string.Empty) && !AppCurrentContext.GetInstance().ActiveLicenseKey.Equals(string.Empty);
             deck.IsAllowingDuplicates = false; // each deck will do its thing, independent of the others.
 
             deck.CardsInThisDeck = GetDeckFor(deck);
@@ -137,7 +137,7 @@ namespace ChristmasScratchpadStory.Applications
 
             deck = new AppDeckOfCards();
             deck.NameOfThisDeck = "white";
-            deck.IsDeckUsed = true;
+            deck.IsDeckUsed = !AppPrimaryCurrentContext.GetInstance().PrimaryA.Equals(string.Empty) && !AppCurrentContext.GetInstance().ActiveLicenseKey.Equals(string.Empty);
             deck.IsAllowingDuplicates = false; // each deck will do its thing, independent of the others.
 
             deck.CardsInThisDeck = GetDeckFor(deck);
