@@ -53,6 +53,7 @@ namespace ChristmasScratchpadStory.ColorPaletteManager
             
             UpdateImageRotationBasedOnAngle(this.imgOriginal);
 
+            this.canvas2.Children.Clear();
             CreatePaletteUserControls();
         }
 
