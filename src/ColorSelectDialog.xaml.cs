@@ -29,6 +29,7 @@ namespace ChristmasScratchpadStory
             dialogColorPicker.Width = 255.0;
             dialogColorPicker.Height = 24.0;
             dialogColorPicker.SelectedColor = Colors.White;
+            selectedColor = Colors.White;
             dialogColorPicker.SelectedColorChanged += new RoutedPropertyChangedEventHandler<Color>(dialogColorPicker_SelectedColorChanged);
         }
 
