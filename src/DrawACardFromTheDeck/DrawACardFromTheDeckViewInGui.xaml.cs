@@ -93,6 +93,8 @@ namespace ChristmasScratchpadStory.Applications.DrawACardFromTheDeck
 
                 if (AppPrimaryCurrentContext.GetInstance().PrimaryA.Equals(string.Empty) || AppCurrentContext.GetInstance().ActiveLicenseKey.Equals(string.Empty))
                 {
+                    //the cards left in the deck also leave the image queue (the drag games look at every card in it)
+                    deckForPlayWithComputerHigherCardWins.ForEach(card => card.CallCommand("DELETE", card));
                     deckForPlayWithComputerHigherCardWins.Clear();
                     canvasForCardsInDeckFor1stGameWithCPU.Children.Clear();
                     error = new AppError(AppDefs.ERROR_GUI_TRIAL_MODE_TABINET_GAME_DOES_NOT_HAVE_A_DECK_OF_CARDS,
