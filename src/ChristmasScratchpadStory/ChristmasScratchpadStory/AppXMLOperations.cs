@@ -472,11 +472,11 @@ namespace ChristmasScratchpadStory
                                         element11.AppendChild(node2);
 
                                         node2 = doc.CreateElement(String.Empty, "POS.LEFT", String.Empty);
-                                        node2.InnerText = Canvas.GetLeft(ellipse).ToString();
+                                        node2.InnerText = ((int)Canvas.GetLeft(ellipse)).ToString();
                                         element11.AppendChild(node2);
 
                                         node2 = doc.CreateElement(String.Empty, "POS.TOP", String.Empty);
-                                        node2.InnerText = Canvas.GetTop(ellipse).ToString();
+                                        node2.InnerText = ((int)Canvas.GetTop(ellipse)).ToString();
                                         element11.AppendChild(node2);
 
                                         element11.AppendChild(node2);
