@@ -194,8 +194,11 @@ namespace ProjectFilters
                 case F.SEPIA:
                     return Map(px, c => Argb(A(c), 0.393 * R(c) + 0.769 * G(c) + 0.189 * B(c), 0.349 * R(c) + 0.686 * G(c) + 0.168 * B(c),
                         0.272 * R(c) + 0.534 * G(c) + 0.131 * B(c)));
-                case F.INVERT: case F.INVERT_RGB:
+                case F.INVERT:
                     return Map(px, c => c ^ 0xFFFFFF);
+                case F.INVERT_RGB:
+                    // the inverted red, green and blue as an opaque image (outline: line art -> inverted -> white cut -> inverted)
+                    return Map(px, c => (c ^ 0xFFFFFF) | ALPHA);
                 case F.INVERT_TRANSPARENCY:
                     return Map(px, c => c ^ ALPHA);
                 case F.SATURATION:

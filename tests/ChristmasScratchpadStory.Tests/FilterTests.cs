@@ -93,6 +93,17 @@ namespace ChristmasScratchpadStory.Tests
         }
 
         [Fact]
+        public void OutlineOfLineArtKeepsTheLinesVisible()
+        {
+            // ucDraggable.GetOutlineOrLineArt(true): line art (black lines on transparent white) -> INVERT_RGB -> white made transparent -> INVERT_RGB
+            Bitmap lineArt = Image(3, 1, (x, y) => x == 1 ? Color.Black : Color.FromArgb(0, 255, 255, 255));
+            Bitmap inverted = filters.FilterBitmap(F.INVERT_RGB, lineArt, null);
+            Bitmap outline = filters.FilterBitmap(F.INVERT_RGB, filters.FilterBitmap(F.MAKE_TRANSPARENT_BASED_ON_BACKGROUND, inverted, Params(Color.White)), null);
+            Assert.Equal(Color.Black.ToArgb(), outline.GetPixel(1, 0).ToArgb());
+            Assert.Equal(Color.White.ToArgb(), outline.GetPixel(0, 0).ToArgb());
+        }
+
+        [Fact]
         public void BradleyMakesPixelsDarkerThanTheirSurroundingsBlack()
         {
             Bitmap bmp = Image(16, 16, (x, y) => x == 8 && y == 8 ? Color.FromArgb(150, 150, 150) : Color.FromArgb(200, 200, 200));
