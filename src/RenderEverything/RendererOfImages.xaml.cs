@@ -113,7 +113,7 @@ namespace ChristmasScratchpadStory.RenderEverything
             {
                 RenderThisImage(imgToBeRndStart);
             }
-            else
+            else if (imagesToBeRendered.Count > 0)
             {
                 RenderThisImage(imagesToBeRendered[0]);
             }

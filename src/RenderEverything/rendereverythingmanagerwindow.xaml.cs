@@ -96,6 +96,7 @@ namespace ChristmasScratchpadStory.RenderEverything
                     invertedDirectionLine.Tag = actionPointLineTag2;
                     secondLinkedPoint.LinesToPreviousControl.Add(invertedDirectionLine);
                     mainWindow.canvas2.Children.Add(invertedDirectionLine);
+                    firstLinkedPoint.CallUpdateLinesAssociatedToActionsBecauseUserControlHasMoved();
 
                     firstLinkedPoint = null;
                     secondLinkedPoint = null;
