@@ -994,7 +994,7 @@ namespace ChristmasScratchpadStory
                 String fileCreated = SaveOrPreviewGif("PREVIEW", String.Empty);
                 if (fileCreated != null)
                 {
-                    System.Diagnostics.Process.Start("iexplore.exe", fileCreated);
+                    new GifPreview(fileCreated) { Owner = this }.Show();
                 }
             }
             catch (Exception ex)
