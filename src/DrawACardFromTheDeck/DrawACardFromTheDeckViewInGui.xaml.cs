@@ -19,45 +19,7 @@ namespace ChristmasScratchpadStory.Applications.DrawACardFromTheDeck
                 playingCardsInUsersHands = new List<ucDraggableForApps>();
                 locationXWhereToPutNewlyDrawnCardsForUser = 0;
 
-                computerCanvas = new Canvas();
-                computerCanvas.Width = 600;
-                computerCanvas.Height = 230;
-                computerCanvas.Background = new SolidColorBrush(Colors.LightBlue);
-                Canvas.SetLeft(computerCanvas, scrollViewer1.HorizontalOffset + (System.Windows.SystemParameters.WorkArea.Width / 2.0) - (computerCanvas.Width / 2.0));
-                Canvas.SetTop(computerCanvas, scrollViewer1.VerticalOffset + 40);
-                canvasTop.Children.Add(computerCanvas);
-
-                canvasForCardsInDeckFor1stGameWithCPU = new Canvas();
-                canvasForCardsInDeckFor1stGameWithCPU.Width = 140;
-                canvasForCardsInDeckFor1stGameWithCPU.Height = 400;
-                canvasForCardsInDeckFor1stGameWithCPU.Background = new SolidColorBrush(Colors.LightBlue);
-                Canvas.SetLeft(canvasForCardsInDeckFor1stGameWithCPU, Canvas.GetLeft(computerCanvas) + computerCanvas.Width + 35);
-                Canvas.SetTop(canvasForCardsInDeckFor1stGameWithCPU, scrollViewer1.VerticalOffset + canvasForCardsInDeckFor1stGameWithCPU.Height / 2.0);
-                canvasTop.Children.Add(canvasForCardsInDeckFor1stGameWithCPU);
-
-                //Need at least 4 cards for user + 4 for computer + at least 2 more to play, so 10 cards are needed, but we will have 54 for easier use
-                Reshufle(AppDrawACardFromTheDeckCurrentContext.GetInstance().DecksOfCards[0]);
-                deckForPlayWithComputerHigherCardWins = DrawCardsFromTheEntireDeck(AppDrawACardFromTheDeckCurrentContext.GetInstance().DecksOfCards[0], 5, 5, false, false, canvasForCardsInDeckFor1stGameWithCPU, false, false, false, 4, null);
-
-                //Line1
-                cpuGamesLine1 = new Line();
-                cpuGamesLine1.X1 = Canvas.GetLeft(computerCanvas);
-                cpuGamesLine1.Y1 = Canvas.GetTop(computerCanvas) + computerCanvas.Height + 5;
-                cpuGamesLine1.X2 = Canvas.GetLeft(computerCanvas) + computerCanvas.Width;
-                cpuGamesLine1.Y2 = Canvas.GetTop(computerCanvas) + computerCanvas.Height + 5;
-                cpuGamesLine1.Stroke = new SolidColorBrush(Colors.Black);
-                cpuGamesLine1.StrokeThickness = 2;
-                canvasTop.Children.Add(cpuGamesLine1);
-
-                //Line2
-                cpuGamesLine2 = new Line();
-                cpuGamesLine2.X1 = Canvas.GetLeft(computerCanvas);
-                cpuGamesLine2.Y1 = Canvas.GetTop(computerCanvas) + computerCanvas.Height + 5 + 240;
-                cpuGamesLine2.X2 = Canvas.GetLeft(computerCanvas) + computerCanvas.Width;
-                cpuGamesLine2.Y2 = Canvas.GetTop(computerCanvas) + computerCanvas.Height + 5 + 240;
-                cpuGamesLine2.Stroke = new SolidColorBrush(Colors.Black);
-                cpuGamesLine2.StrokeThickness = 2;
-                canvasTop.Children.Add(cpuGamesLine2);
+                AddComputerCanvasDeckAndLinesForPlayWithComputer();
 
                 //Creating user cards
                 Double locationXWhereToDrawNewCardsForUser = cpuGamesLine2.X1;
@@ -189,6 +151,52 @@ namespace ChristmasScratchpadStory.Applications.DrawACardFromTheDeck
         }
 
         /// <summary>
+        /// The table of the games against the computer: the computer's canvas, the deck beside it and the two lines
+        /// </summary>
+        private void AddComputerCanvasDeckAndLinesForPlayWithComputer()
+        {
+            computerCanvas = new Canvas();
+            computerCanvas.Width = 600;
+            computerCanvas.Height = 230;
+            computerCanvas.Background = new SolidColorBrush(Colors.LightBlue);
+            Canvas.SetLeft(computerCanvas, scrollViewer1.HorizontalOffset + (System.Windows.SystemParameters.WorkArea.Width / 2.0) - (computerCanvas.Width / 2.0));
+            Canvas.SetTop(computerCanvas, scrollViewer1.VerticalOffset + 40);
+            canvasTop.Children.Add(computerCanvas);
+
+            canvasForCardsInDeckFor1stGameWithCPU = new Canvas();
+            canvasForCardsInDeckFor1stGameWithCPU.Width = 140;
+            canvasForCardsInDeckFor1stGameWithCPU.Height = 400;
+            canvasForCardsInDeckFor1stGameWithCPU.Background = new SolidColorBrush(Colors.LightBlue);
+            Canvas.SetLeft(canvasForCardsInDeckFor1stGameWithCPU, Canvas.GetLeft(computerCanvas) + computerCanvas.Width + 35);
+            Canvas.SetTop(canvasForCardsInDeckFor1stGameWithCPU, scrollViewer1.VerticalOffset + canvasForCardsInDeckFor1stGameWithCPU.Height / 2.0);
+            canvasTop.Children.Add(canvasForCardsInDeckFor1stGameWithCPU);
+
+            //Need at least 4 cards for user + 4 for computer + at least 2 more to play, so 10 cards are needed, but we will have 54 for easier use
+            Reshufle(AppDrawACardFromTheDeckCurrentContext.GetInstance().DecksOfCards[0]);
+            deckForPlayWithComputerHigherCardWins = DrawCardsFromTheEntireDeck(AppDrawACardFromTheDeckCurrentContext.GetInstance().DecksOfCards[0], 5, 5, false, false, canvasForCardsInDeckFor1stGameWithCPU, false, false, false, 4, null);
+
+            //Line1
+            cpuGamesLine1 = new Line();
+            cpuGamesLine1.X1 = Canvas.GetLeft(computerCanvas);
+            cpuGamesLine1.Y1 = Canvas.GetTop(computerCanvas) + computerCanvas.Height + 5;
+            cpuGamesLine1.X2 = Canvas.GetLeft(computerCanvas) + computerCanvas.Width;
+            cpuGamesLine1.Y2 = Canvas.GetTop(computerCanvas) + computerCanvas.Height + 5;
+            cpuGamesLine1.Stroke = new SolidColorBrush(Colors.Black);
+            cpuGamesLine1.StrokeThickness = 2;
+            canvasTop.Children.Add(cpuGamesLine1);
+
+            //Line2
+            cpuGamesLine2 = new Line();
+            cpuGamesLine2.X1 = Canvas.GetLeft(computerCanvas);
+            cpuGamesLine2.Y1 = Canvas.GetTop(computerCanvas) + computerCanvas.Height + 5 + 240;
+            cpuGamesLine2.X2 = Canvas.GetLeft(computerCanvas) + computerCanvas.Width;
+            cpuGamesLine2.Y2 = Canvas.GetTop(computerCanvas) + computerCanvas.Height + 5 + 240;
+            cpuGamesLine2.Stroke = new SolidColorBrush(Colors.Black);
+            cpuGamesLine2.StrokeThickness = 2;
+            canvasTop.Children.Add(cpuGamesLine2);
+        }
+
+        /// <summary>
         /// Tabinet table: the computer's hand, the draw pile, the table between the two lines (4 cards face up),
         /// the gathered piles, the user's hand below the second line; the user plays first
         /// </summary>
@@ -201,42 +209,7 @@ namespace ChristmasScratchpadStory.Applications.DrawACardFromTheDeck
                 locationXWhereToPutNewlyDrawnCardsForUser = 0;
                 userJustPlayedACard = false;
 
-                computerCanvas = new Canvas();
-                computerCanvas.Width = 600;
-                computerCanvas.Height = 230;
-                computerCanvas.Background = new SolidColorBrush(Colors.LightBlue);
-                Canvas.SetLeft(computerCanvas, scrollViewer1.HorizontalOffset + (System.Windows.SystemParameters.WorkArea.Width / 2.0) - (computerCanvas.Width / 2.0));
-                Canvas.SetTop(computerCanvas, scrollViewer1.VerticalOffset + 40);
-                canvasTop.Children.Add(computerCanvas);
-
-                canvasForCardsInDeckFor1stGameWithCPU = new Canvas();
-                canvasForCardsInDeckFor1stGameWithCPU.Width = 140;
-                canvasForCardsInDeckFor1stGameWithCPU.Height = 400;
-                canvasForCardsInDeckFor1stGameWithCPU.Background = new SolidColorBrush(Colors.LightBlue);
-                Canvas.SetLeft(canvasForCardsInDeckFor1stGameWithCPU, Canvas.GetLeft(computerCanvas) + computerCanvas.Width + 35);
-                Canvas.SetTop(canvasForCardsInDeckFor1stGameWithCPU, scrollViewer1.VerticalOffset + canvasForCardsInDeckFor1stGameWithCPU.Height / 2.0);
-                canvasTop.Children.Add(canvasForCardsInDeckFor1stGameWithCPU);
-
-                Reshufle(AppDrawACardFromTheDeckCurrentContext.GetInstance().DecksOfCards[0]);
-                deckForPlayWithComputerHigherCardWins = DrawCardsFromTheEntireDeck(AppDrawACardFromTheDeckCurrentContext.GetInstance().DecksOfCards[0], 5, 5, false, false, canvasForCardsInDeckFor1stGameWithCPU, false, false, false, 4, null);
-
-                cpuGamesLine1 = new Line();
-                cpuGamesLine1.X1 = Canvas.GetLeft(computerCanvas);
-                cpuGamesLine1.Y1 = Canvas.GetTop(computerCanvas) + computerCanvas.Height + 5;
-                cpuGamesLine1.X2 = Canvas.GetLeft(computerCanvas) + computerCanvas.Width;
-                cpuGamesLine1.Y2 = cpuGamesLine1.Y1;
-                cpuGamesLine1.Stroke = new SolidColorBrush(Colors.Black);
-                cpuGamesLine1.StrokeThickness = 2;
-                canvasTop.Children.Add(cpuGamesLine1);
-
-                cpuGamesLine2 = new Line();
-                cpuGamesLine2.X1 = cpuGamesLine1.X1;
-                cpuGamesLine2.Y1 = cpuGamesLine1.Y1 + 240;
-                cpuGamesLine2.X2 = cpuGamesLine1.X2;
-                cpuGamesLine2.Y2 = cpuGamesLine2.Y1;
-                cpuGamesLine2.Stroke = new SolidColorBrush(Colors.Black);
-                cpuGamesLine2.StrokeThickness = 2;
-                canvasTop.Children.Add(cpuGamesLine2);
+                AddComputerCanvasDeckAndLinesForPlayWithComputer();
 
                 //the table: the cards played and the cards that can be taken
                 canvasForGamesBetweenTheLines = new Canvas();
