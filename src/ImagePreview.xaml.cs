@@ -275,8 +275,8 @@ namespace ChristmasScratchpadStory
                         allImageControlsInImagePreviewWindowCanvas[imgCtlIndex].ToolTip = "Filtered using "
                         + valueFilter.ToString() + " SET SPECIFIC VALUE FOR CHANNEL filter."
                         + AppDefs.NEWLINE + "For example RED0 means that a value of 0 is set for the Red channel."
-                        + AppDefs.NEWLINE + "RED0 to RED10, BLUE11 to BLUE21 and GREEN11 to GREEN21 go from 0 to 255 in 11 steps:"
-                        + AppDefs.NEWLINE + "BLUE16 means that a value of 127 is set for the Blue channel.";
+                        + AppDefs.NEWLINE + "BLUE150 means that a value of 150 is set for the Blue channel."
+                        + AppDefs.NEWLINE + "GREEN200 means that a value of 200 is set for the Green channel.";
                         this.UpdateImageRotationBasedOnAngle(allImageControlsInImagePreviewWindowCanvas[imgCtlIndex]);
                     }
                     if (AppCurrentContext.GetInstance().CancelImageFilterOperationFromProgressForm)

@@ -42,7 +42,7 @@ namespace ProjectFilters
         }
 
         /// <summary>
-        /// REDn/GREENn/BLUEn: the channel gets the n-th of 11 steps from 0 to 255; REMOVE_X: X set to 0; Red...: only these channels are kept
+        /// REDn/GREENn/BLUEn: the channel is set to n; REMOVE_X: X set to 0; Red...: only these channels are kept
         /// </summary>
         public enum SET_CHANNEL_VALUE_WITH_SPECIFIED_ENUM_VALUE
         {

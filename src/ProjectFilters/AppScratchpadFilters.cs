@@ -130,7 +130,7 @@ namespace ProjectFilters
                 else if (char.IsDigit(name[name.Length - 1]))
                 {
                     string channel = name.TrimEnd("0123456789".ToCharArray());
-                    px = SetChannels(px, Mask(channel), int.Parse(name.Substring(channel.Length)) % 11 * 255 / 10);
+                    px = SetChannels(px, Mask(channel), int.Parse(name.Substring(channel.Length)));
                 }
                 else
                 {

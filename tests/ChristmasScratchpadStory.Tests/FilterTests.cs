@@ -50,7 +50,7 @@ namespace ChristmasScratchpadStory.Tests
             Assert.Equal(Color.FromArgb(255, 30, 20, 10), Pixel(AppFilterDefinitions.REPLACE_CHANNELS_WITH_SPECIFIED_CHANNELS.RGB, bmp, 0, 0));
             Assert.Equal(Color.FromArgb(255, 30, 20, 30), Pixel(AppFilterDefinitions.REPLACE_CHANNELS_WITH_SPECIFIED_CHANNELS.REPLACE_CHANNELS_BLUE_GREEN_BLUE, bmp, 0, 0));
             Assert.Equal(Color.FromArgb(255, 20, 10, 30), Pixel(AppFilterDefinitions.SWITCH_CHANNEL_WITH_SPECIFIED_CHANNEL.GREEN_WITH_RED, bmp, 0, 0));
-            Assert.Equal(Color.FromArgb(255, 255, 20, 30), Pixel(AppFilterDefinitions.SET_CHANNEL_VALUE_WITH_SPECIFIED_ENUM_VALUE.RED10, bmp, 0, 0));
+            Assert.Equal(Color.FromArgb(255, 10, 255, 255), Pixel(AppFilterDefinitions.SET_CHANNEL_VALUE_WITH_SPECIFIED_ENUM_VALUE.RED10, Image(1, 1, (x, y) => Color.White), 0, 0));
             Assert.Equal(Color.FromArgb(255, 0, 20, 30), Pixel(AppFilterDefinitions.SET_CHANNEL_VALUE_WITH_SPECIFIED_ENUM_VALUE.REMOVE_RED, bmp, 0, 0));
             Assert.Equal(Color.FromArgb(255, 10, 0, 0), Pixel(AppFilterDefinitions.SET_CHANNEL_VALUE_WITH_SPECIFIED_ENUM_VALUE.Red, bmp, 0, 0));
             Assert.Equal(Color.FromArgb(200, 10, 20, 30), Pixel(AppFilterDefinitions.SET_SPECIFIED_CHANNEL_WITH_SPECIFIED_VALUE.ALPHA, bmp, 0, 0, Params((byte)200)));
