@@ -19,11 +19,11 @@ namespace ProjectFilters
         private static readonly int[][] Around = { new[] { -1, -1 }, new[] { 0, -1 }, new[] { 1, -1 }, new[] { -1, 0 },
             new[] { 1, 0 }, new[] { -1, 1 }, new[] { 0, 1 }, new[] { 1, 1 } };
 
-        private static int A(int c) { return (c >> 24) & 255; }
-        private static int R(int c) { return (c >> 16) & 255; }
-        private static int G(int c) { return (c >> 8) & 255; }
-        private static int B(int c) { return c & 255; }
-        private static double Sq(double v) { return v * v; }
+        private static int Alpha(int c) { return (c >> 24) & 255; }
+        private static int Red(int c) { return (c >> 16) & 255; }
+        private static int Green(int c) { return (c >> 8) & 255; }
+        private static int Blue(int c) { return c & 255; }
+        private static double Square(double v) { return v * v; }
         private static double Clamp(double v, double min, double max) { return v < min ? min : v > max ? max : v; }
         private static int Byte(double v) { return (int)Clamp(Math.Round(v), 0, 255); }
         private static int Argb(int a, double r, double g, double b) { return (a << 24) | (Byte(r) << 16) | (Byte(g) << 8) | Byte(b); }
@@ -71,7 +71,7 @@ namespace ProjectFilters
 
         private static double[] Plane(int[] px, Func<int, double> f) { return px.Select(f).ToArray(); }
 
-        private static int[] Gray(int[] px, double cr, double cg, double cb) { return Map(px, c => Argb(A(c), cr * R(c) + cg * G(c) + cb * B(c))); }
+        private static int[] Gray(int[] px, double cr, double cg, double cb) { return Map(px, c => Argb(Alpha(c), cr * Red(c) + cg * Green(c) + cb * Blue(c))); }
 
         private static int[] SetChannels(int[] px, int mask, int value)
         {
@@ -89,14 +89,14 @@ namespace ProjectFilters
         private static int[] FromPlane(int[] px, double[] plane, bool scaleIntensity)
         {
             double[] values = scaleIntensity ? Scale(plane) : plane;
-            return px.Select((c, i) => Argb(A(c), values[i])).ToArray();
+            return px.Select((c, i) => Argb(Alpha(c), values[i])).ToArray();
         }
 
         /// <summary> the red, green and blue planes (in this order) each go through f; alpha is kept </summary>
         private static int[] PerChannel(int[] px, Func<double[], double[]> f)
         {
             double[][] planes = new[] { 16, 8, 0 }.Select(shift => f(Plane(px, c => (c >> shift) & 255))).ToArray();
-            return px.Select((c, i) => Argb(A(c), planes[0][i], planes[1][i], planes[2][i])).ToArray();
+            return px.Select((c, i) => Argb(Alpha(c), planes[0][i], planes[1][i], planes[2][i])).ToArray();
         }
 
         /// <summary> f gets, for each pixel, the plane value at an offset from it (clamped at the borders) </summary>
@@ -130,8 +130,8 @@ namespace ProjectFilters
 
         private static double Sobel(Func<int, int, double> n)
         {
-            return Math.Sqrt(Sq(n(1, -1) + 2 * n(1, 0) + n(1, 1) - n(-1, -1) - 2 * n(-1, 0) - n(-1, 1))
-                + Sq(n(-1, 1) + 2 * n(0, 1) + n(1, 1) - n(-1, -1) - 2 * n(0, -1) - n(1, -1)));
+            return Math.Sqrt(Square(n(1, -1) + 2 * n(1, 0) + n(1, 1) - n(-1, -1) - 2 * n(-1, 0) - n(-1, 1))
+                + Square(n(-1, 1) + 2 * n(0, 1) + n(1, 1) - n(-1, -1) - 2 * n(0, -1) - n(1, -1)));
         }
 
         /// <summary>
@@ -196,7 +196,7 @@ namespace ProjectFilters
                 {
                     int x1 = Math.Max(0, x - window / 2), y1 = Math.Max(0, y - window / 2), x2 = Math.Min(w, x + window / 2 + 1), y2 = Math.Min(h, y + window / 2 + 1);
                     double sum = integral[y2 * (w + 1) + x2] - integral[y1 * (w + 1) + x2] - integral[y2 * (w + 1) + x1] + integral[y1 * (w + 1) + x1];
-                    result[y * w + x] = Argb(A(px[y * w + x]), gray[y * w + x] * (x2 - x1) * (y2 - y1) <= sum * (1 - limit) ? 0 : 255);
+                    result[y * w + x] = Argb(Alpha(px[y * w + x]), gray[y * w + x] * (x2 - x1) * (y2 - y1) <= sum * (1 - limit) ? 0 : 255);
                 }
             }
             return result;
@@ -219,15 +219,15 @@ namespace ProjectFilters
                     {
                         for (int nx = Math.Max(0, x - radius); nx <= Math.Min(w - 1, x + radius); nx++)
                         {
-                            int c = px[ny * w + nx], level = (R(c) + G(c) + B(c)) * 19 / 765;
+                            int c = px[ny * w + nx], level = (Red(c) + Green(c) + Blue(c)) * 19 / 765;
                             count[level]++;
-                            sums[level, 0] += R(c);
-                            sums[level, 1] += G(c);
-                            sums[level, 2] += B(c);
+                            sums[level, 0] += Red(c);
+                            sums[level, 1] += Green(c);
+                            sums[level, 2] += Blue(c);
                         }
                     }
                     int best = Array.IndexOf(count, count.Max());
-                    result[y * w + x] = Argb(A(px[y * w + x]), sums[best, 0] / count[best], sums[best, 1] / count[best], sums[best, 2] / count[best]);
+                    result[y * w + x] = Argb(Alpha(px[y * w + x]), sums[best, 0] / count[best], sums[best, 1] / count[best], sums[best, 2] / count[best]);
                 }
             }
             return result;

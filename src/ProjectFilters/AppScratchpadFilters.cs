@@ -172,7 +172,7 @@ namespace ProjectFilters
                 F.HOMOGENITY_EDGE_DETECTOR, F.ROBERTS_CROSS_EDGE_DETECTOR, F.SMART_THRESHOLD_PRECISE, F.SOBEL_MONO }.Contains(f))
             {
                 double cr = ToDouble(p.Property1, 0.2125), cg = ToDouble(p.Property2, 0.7154), cb = ToDouble(p.Property3, 0.0721);
-                gray = Plane(px, c => cr * R(c) + cg * G(c) + cb * B(c));
+                gray = Plane(px, c => cr * Red(c) + cg * Green(c) + cb * Blue(c));
             }
             int width = w, height = h;
             switch (f)
@@ -190,10 +190,10 @@ namespace ProjectFilters
                     return Gray(px, 0.299, 0.587, 0.114);
                 case F.GRAYSCALE2:
                     bool brighter = ToBool(p.Property1);
-                    return Map(px, c => Argb(A(c), brighter ? Math.Max(R(c), Math.Max(G(c), B(c))) : Math.Min(R(c), Math.Min(G(c), B(c)))));
+                    return Map(px, c => Argb(Alpha(c), brighter ? Math.Max(Red(c), Math.Max(Green(c), Blue(c))) : Math.Min(Red(c), Math.Min(Green(c), Blue(c)))));
                 case F.SEPIA:
-                    return Map(px, c => Argb(A(c), 0.393 * R(c) + 0.769 * G(c) + 0.189 * B(c), 0.349 * R(c) + 0.686 * G(c) + 0.168 * B(c),
-                        0.272 * R(c) + 0.534 * G(c) + 0.131 * B(c)));
+                    return Map(px, c => Argb(Alpha(c), 0.393 * Red(c) + 0.769 * Green(c) + 0.189 * Blue(c), 0.349 * Red(c) + 0.686 * Green(c) + 0.168 * Blue(c),
+                        0.272 * Red(c) + 0.534 * Green(c) + 0.131 * Blue(c)));
                 case F.INVERT:
                     return Map(px, c => c ^ 0xFFFFFF);
                 case F.INVERT_RGB:
@@ -205,8 +205,8 @@ namespace ProjectFilters
                     double k = 1 + ToDouble(p.Property1, 0);
                     return Map(px, c =>
                     {
-                        double y = 0.2125 * R(c) + 0.7154 * G(c) + 0.0721 * B(c);
-                        return Argb(A(c), y + (R(c) - y) * k, y + (G(c) - y) * k, y + (B(c) - y) * k);
+                        double y = 0.2125 * Red(c) + 0.7154 * Green(c) + 0.0721 * Blue(c);
+                        return Argb(Alpha(c), y + (Red(c) - y) * k, y + (Green(c) - y) * k, y + (Blue(c) - y) * k);
                     });
                 case F.SET_SPECIFIED_CHANNEL_WITH_SPECIFIED_VALUE:
                     return SetChannels(px, 0xFFFFFF, ToInt(p.Property1, 0));
@@ -253,7 +253,7 @@ namespace ProjectFilters
                     return FromPlane(px, Canny(gray, w, h, ToDouble(p.Property4, 20), ToDouble(p.Property5, 100)), false);
                 case F.ADAPTIVE_SMOOTHING:
                     // weights exp(-|gradient|^2 / 2k^2), k = 3: edges get small weights and stay sharp
-                    double[] weight = Neighbourhood(gray, w, h, n => Math.Exp(-(Sq((n(1, 0) - n(-1, 0)) / 2) + Sq((n(0, 1) - n(0, -1)) / 2)) / 18));
+                    double[] weight = Neighbourhood(gray, w, h, n => Math.Exp(-(Square((n(1, 0) - n(-1, 0)) / 2) + Square((n(0, 1) - n(0, -1)) / 2)) / 18));
                     double[] weightSum = Neighbourhood(weight, w, h, n => Around.Sum(d => n(d[0], d[1])) + n(0, 0));
                     return PerChannel(px, plane =>
                     {
@@ -265,12 +265,12 @@ namespace ProjectFilters
                 case F.SMART_THRESHOLD_PRECISE:
                     return Threshold(px, gray, w, h, 2 * Math.Max(w, h), ToDouble(p.Property4, 0.15));
                 case F.REMOVE_TRANSPARENT_SIDES:
-                    return Trim(px, ref w, ref h, c => A(c) == 0);
+                    return Trim(px, ref w, ref h, c => Alpha(c) == 0);
                 case F.BORDER_TRIMMING_PNG_TO_BLACK:
                     string mode = (p.Property1 as string) ?? "TRANSPARENT_SIDES";
                     if (mode == "TRANSPARENT_SIDES")
                     {
-                        return Trim(px, ref w, ref h, c => A(c) == 0);
+                        return Trim(px, ref w, ref h, c => Alpha(c) == 0);
                     }
                     int key = mode == "SELECTED_COLOR" ? ToColor(p.Property2, Color.White).ToArgb()
                         : px[(mode.EndsWith("MAX") ? (h - 1) * w : 0) + (mode.Contains("MAX0") || mode.EndsWith("MAXMAX") ? w - 1 : 0)];
@@ -283,7 +283,7 @@ namespace ProjectFilters
                 case F.WPF_ROUNDEDCORNERS:
                     double radius = Math.Min(ToDouble(p.Property1, 10), Math.Min(w, h) / 2.0);
                     int corner = ToColor(p.Property2, Color.Transparent).ToArgb();
-                    return Remap(px, w, h, w, h, (x, y) => Sq(x + 0.5 - Clamp(x + 0.5, radius, width - radius)) + Sq(y + 0.5 - Clamp(y + 0.5, radius, height - radius))
+                    return Remap(px, w, h, w, h, (x, y) => Square(x + 0.5 - Clamp(x + 0.5, radius, width - radius)) + Square(y + 0.5 - Clamp(y + 0.5, radius, height - radius))
                         > radius * radius ? (-1, -1) : (x, y), corner);
                 case F.GET_IMAGE_FROM_SELECTION: case F.CUT_SELECTION_TO_TRANSPARENT:
                     bool[] selected = p.Property1 as bool[];
@@ -293,7 +293,7 @@ namespace ProjectFilters
                     }
                     bool cutInside = f == F.CUT_SELECTION_TO_TRANSPARENT && ToBool(p.Property2, true);
                     int[] cut = px.Select((c, i) => selected[i] == cutInside ? c & 0xFFFFFF : c).ToArray();
-                    return f == F.CUT_SELECTION_TO_TRANSPARENT ? cut : Trim(cut, ref w, ref h, c => A(c) == 0);
+                    return f == F.CUT_SELECTION_TO_TRANSPARENT ? cut : Trim(cut, ref w, ref h, c => Alpha(c) == 0);
                 case F.SKEW:
                     int[] skewed = Shear(px, ref w, ref h, Math.Tan(ToDouble(p.Property1, 20) * Math.PI / 180), true);
                     return Shear(skewed, ref w, ref h, Math.Tan(ToDouble(p.Property2, 0) * Math.PI / 180), false);
@@ -343,10 +343,10 @@ namespace ProjectFilters
         /// </summary>
         public List<AppColorPaletteChip> GetColorPalleteOfBitmap(Bitmap source)
         {
-            return Pixels(source).Where(c => A(c) > 0).GroupBy(c => (c >> 4) & 0x0F0F0F).OrderByDescending(g => g.Count())
+            return Pixels(source).Where(c => Alpha(c) > 0).GroupBy(c => (c >> 4) & 0x0F0F0F).OrderByDescending(g => g.Count())
                 .Select(g => new AppColorPaletteChip()
                 {
-                    Color = Color.FromArgb((int)g.Average(c => R(c)), (int)g.Average(c => G(c)), (int)g.Average(c => B(c))),
+                    Color = Color.FromArgb((int)g.Average(c => Red(c)), (int)g.Average(c => Green(c)), (int)g.Average(c => Blue(c))),
                     PixelCount = g.Count()
                 }).ToList();
         }

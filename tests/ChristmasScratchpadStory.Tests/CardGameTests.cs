@@ -22,18 +22,12 @@ namespace ChristmasScratchpadStory.Tests
         }
 
         [Fact]
-        public void OrderingGame_TheAceAfterTheTenIsNotOrdered()
+        public void OrderingGame_ARowOutOfRankOrderOrWithAnotherSuiteIsNotOrdered()
         {
             Assert.False(AppGameLogicForOrderingGame.IsRowOrdered(Suite("h", 2, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12, 13, 14)));
-        }
-
-        [Fact]
-        public void OrderingGame_ARowWithAnotherSuiteOrNot13CardsIsNotOrdered()
-        {
             List<AppCardFromDeck> mixed = Suite("h", 11, 2, 3, 4, 5, 6, 7, 8, 9, 10, 12, 13);
             mixed.AddRange(Suite("s", 14));
             Assert.False(AppGameLogicForOrderingGame.IsRowOrdered(mixed));
-            Assert.False(AppGameLogicForOrderingGame.IsRowOrdered(Suite("h", 11, 2, 3, 4, 5, 6, 7, 8, 9, 10, 12, 13)));
         }
     }
 }

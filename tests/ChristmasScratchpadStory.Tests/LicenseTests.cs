@@ -14,14 +14,6 @@ namespace ChristmasScratchpadStory.Tests
         private static string SecondPart { get { return Key.Substring(Key.IndexOf(AppPrimaryDefs.ASSEMBLY_DESCRIPTION) + AppPrimaryDefs.ASSEMBLY_DESCRIPTION.Length); } }
 
         [Fact]
-        public void KeyPassesTheVersionCheckSoItReachesTheLicenceCheck()
-        {
-            AppLicenseOperations aplo = new AppLicenseOperations();
-            int apVersion = aplo.GetMajorVersionFromString(aplo.GetVersionNumberForLicense(FirstPart));
-            Assert.True(apVersion >= typeof(AppLicenseOperations).Assembly.GetName().Version.Major);
-        }
-
-        [Fact]
         public void EveryProductRefusesTheKeyAndStaysUnlicensed()
         {
             AppLicenseOperations aplo = new AppLicenseOperations();

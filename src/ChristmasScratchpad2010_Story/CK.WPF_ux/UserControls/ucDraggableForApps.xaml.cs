@@ -709,17 +709,20 @@ namespace ChristmasScratchpadStory
                         ucDraggableForApps tempUc = (ucDraggableForApps)obj;
                         if (tempUc.IsPartOfMenu == false)
                         {
-                            if (tempUc.CoordinatesImageControl != null)
+                            if (tempUc.CoordinatesImageControl != null && tempUc.CoordinatesImageControl.Parent is Panel)
                             {
-                                (tempUc.CoordinatesImageControl.Parent as Panel)?.Children.Remove(tempUc.CoordinatesImageControl);
+                                ((Panel)tempUc.CoordinatesImageControl.Parent).Children.Remove(tempUc.CoordinatesImageControl);
                             }
 
-                            if (tempUc.CopyControl != null)
+                            if (tempUc.CopyControl != null && tempUc.CopyControl.Parent is Panel)
                             {
-                                (tempUc.CopyControl.Parent as Panel)?.Children.Remove(tempUc.CopyControl);
+                                ((Panel)tempUc.CopyControl.Parent).Children.Remove(tempUc.CopyControl);
                             }
 
-                            (tempUc.Parent as Panel)?.Children.Remove(tempUc);
+                            if (tempUc.Parent is Panel)
+                            {
+                                ((Panel)tempUc.Parent).Children.Remove(tempUc);
+                            }
                             if (tempUc != null && tempUc.MoveUcDraggable != null)
                             {
                                 tempUc.MoveUcDraggable.StopMoving = true;
