@@ -53,36 +53,7 @@ namespace ChristmasScratchpadStory.Applications.DrawACardFromTheDeck
 
                 ArrangeCardsInComputerDeck();
 
-                if (AppPrimaryCurrentContext.GetInstance().PrimaryA.Equals(string.Empty) || AppCurrentContext.GetInstance().ActiveLicenseKey.Equals(string.Empty))
-                {
-                    //the cards left in the deck also leave the image queue (the drag games look at every card in it)
-                    deckForPlayWithComputerHigherCardWins.ForEach(card => card.CallCommand("DELETE", card));
-                    deckForPlayWithComputerHigherCardWins.Clear();
-                    canvasForCardsInDeckFor1stGameWithCPU.Children.Clear();
-                    error = new AppError(AppDefs.ERROR_GUI_TRIAL_MODE_TABINET_GAME_DOES_NOT_HAVE_A_DECK_OF_CARDS,
-                                    AppPrimaryDefs.ERROR_TYPE_WARNING,
-                                    AppDefs.ERROR_GUI_TRIAL_MODE_TABINET_GAME_DOES_NOT_HAVE_A_DECK_OF_CARDS_DETAILS,
-                                    AppDefs.ERROR_GUI_TRIAL_MODE_TABINET_GAME_DOES_NOT_HAVE_A_DECK_OF_CARDS_DETAILS,
-                                    AppDefs.ERROR_GUI_TRIAL_MODE_TABINET_GAME_DOES_NOT_HAVE_A_DECK_OF_CARDS_TEXT);
-                    error.HandleError(true);
-                }
-
-                //Create cards for gathering
-                computerGatheredCards = new Canvas();
-                computerGatheredCards.Width = 200;
-                computerGatheredCards.Height = computerCanvas.Height;
-                computerGatheredCards.Background = new SolidColorBrush(Colors.LightBlue);
-                Canvas.SetLeft(computerGatheredCards, scrollViewer1.HorizontalOffset + 10);
-                Canvas.SetTop(computerGatheredCards, Canvas.GetTop(computerCanvas));
-                canvasTop.Children.Add(computerGatheredCards);
-
-                userGatheredCards = new Canvas();
-                userGatheredCards.Width = 200;
-                userGatheredCards.Height = 220;
-                userGatheredCards.Background = new SolidColorBrush(Colors.LightBlue);
-                Canvas.SetLeft(userGatheredCards, scrollViewer1.HorizontalOffset + 10);
-                Canvas.SetTop(userGatheredCards, cpuGamesLine2.Y1);
-                canvasTop.Children.Add(userGatheredCards);
+                RemoveTheDeckInTrialAndAddGatheredCards();
 
                 //Add Text and button, they are located at line 3
                 labelWithInstructionsForPlayWithCPU = new TextBlock();
@@ -94,31 +65,7 @@ namespace ChristmasScratchpadStory.Applications.DrawACardFromTheDeck
                 labelWithInstructionsForPlayWithCPU.Text = "Add a card to play, here!";
                 canvasTop.Children.Add(labelWithInstructionsForPlayWithCPU);
 
-                //Create button for user PLAY A CARD
-                userButtonForPlayWithCPU = new Button();
-                userButtonForPlayWithCPU.Width = 100;
-                userButtonForPlayWithCPU.Height = 35;
-                userButtonForPlayWithCPU.Content = "Play Card";
-                userButtonForPlayWithCPU.FontSize = 18;
-                userButtonForPlayWithCPU.Foreground = btnPlayGames.Foreground;
-                userButtonForPlayWithCPU.Background = btnPlayGames.Background;
-                Canvas.SetLeft(userButtonForPlayWithCPU, cpuGamesLine2.X2 - userButtonForPlayWithCPU.Width);
-                Canvas.SetTop(userButtonForPlayWithCPU, cpuGamesLine2.Y2 - btnPlayGames.Height - 2);
-                canvasTop.Children.Add(userButtonForPlayWithCPU);
-
-                //Create button to RESTART WITH A NEW GAME
-                userButtonRestartGame = new Button();
-                userButtonRestartGame.Name = "btnRestartWithCPUHigherCardWins";
-                userButtonRestartGame.Width = 115;
-                userButtonRestartGame.Height = 35;
-                userButtonRestartGame.Content = "Restart Game";
-                userButtonRestartGame.FontSize = 18;
-                userButtonRestartGame.Foreground = btnPlayGames.Foreground;
-                userButtonRestartGame.Background = btnPlayGames.Background;
-                Canvas.SetLeft(userButtonRestartGame, cpuGamesLine2.X2 - userButtonForPlayWithCPU.Width);
-                Canvas.SetTop(userButtonRestartGame, cpuGamesLine2.Y2 - btnPlayGames.Height - 2);
-                canvasTop.Children.Add(userButtonRestartGame);
-                userButtonRestartGame.Visibility = Visibility.Hidden;
+                AddPlayAndRestartButtons("btnRestartWithCPUHigherCardWins");
 
                 //Create button for user END THE HAND
                 userButtonEndHandForPlayWithCPU = new Button();
@@ -197,6 +144,75 @@ namespace ChristmasScratchpadStory.Applications.DrawACardFromTheDeck
         }
 
         /// <summary>
+        /// In trial the deck is taken away after the deal; then the canvases for the cards each player gathers
+        /// </summary>
+        private void RemoveTheDeckInTrialAndAddGatheredCards()
+        {
+            if (AppPrimaryCurrentContext.GetInstance().PrimaryA.Equals(string.Empty) || AppCurrentContext.GetInstance().ActiveLicenseKey.Equals(string.Empty))
+            {
+                //the cards left in the deck also leave the image queue (the drag games look at every card in it)
+                deckForPlayWithComputerHigherCardWins.ForEach(card => card.CallCommand("DELETE", card));
+                deckForPlayWithComputerHigherCardWins.Clear();
+                canvasForCardsInDeckFor1stGameWithCPU.Children.Clear();
+                error = new AppError(AppDefs.ERROR_GUI_TRIAL_MODE_TABINET_GAME_DOES_NOT_HAVE_A_DECK_OF_CARDS,
+                                AppPrimaryDefs.ERROR_TYPE_WARNING,
+                                AppDefs.ERROR_GUI_TRIAL_MODE_TABINET_GAME_DOES_NOT_HAVE_A_DECK_OF_CARDS_DETAILS,
+                                AppDefs.ERROR_GUI_TRIAL_MODE_TABINET_GAME_DOES_NOT_HAVE_A_DECK_OF_CARDS_DETAILS,
+                                AppDefs.ERROR_GUI_TRIAL_MODE_TABINET_GAME_DOES_NOT_HAVE_A_DECK_OF_CARDS_TEXT);
+                error.HandleError(true);
+            }
+
+            //Create cards for gathering
+            computerGatheredCards = new Canvas();
+            computerGatheredCards.Width = 200;
+            computerGatheredCards.Height = computerCanvas.Height;
+            computerGatheredCards.Background = new SolidColorBrush(Colors.LightBlue);
+            Canvas.SetLeft(computerGatheredCards, scrollViewer1.HorizontalOffset + 10);
+            Canvas.SetTop(computerGatheredCards, Canvas.GetTop(computerCanvas));
+            canvasTop.Children.Add(computerGatheredCards);
+
+            userGatheredCards = new Canvas();
+            userGatheredCards.Width = 200;
+            userGatheredCards.Height = 220;
+            userGatheredCards.Background = new SolidColorBrush(Colors.LightBlue);
+            Canvas.SetLeft(userGatheredCards, scrollViewer1.HorizontalOffset + 10);
+            Canvas.SetTop(userGatheredCards, cpuGamesLine2.Y1);
+            canvasTop.Children.Add(userGatheredCards);
+        }
+
+        /// <summary>
+        /// The Play Card button, and the Restart Game button (hidden until the game ends) that the restart handler knows by name
+        /// </summary>
+        private void AddPlayAndRestartButtons(string restartButtonName)
+        {
+            //Create button for user PLAY A CARD
+            userButtonForPlayWithCPU = new Button();
+            userButtonForPlayWithCPU.Width = 100;
+            userButtonForPlayWithCPU.Height = 35;
+            userButtonForPlayWithCPU.Content = "Play Card";
+            userButtonForPlayWithCPU.FontSize = 18;
+            userButtonForPlayWithCPU.Foreground = btnPlayGames.Foreground;
+            userButtonForPlayWithCPU.Background = btnPlayGames.Background;
+            Canvas.SetLeft(userButtonForPlayWithCPU, cpuGamesLine2.X2 - userButtonForPlayWithCPU.Width);
+            Canvas.SetTop(userButtonForPlayWithCPU, cpuGamesLine2.Y2 - btnPlayGames.Height - 2);
+            canvasTop.Children.Add(userButtonForPlayWithCPU);
+
+            //Create button to RESTART WITH A NEW GAME
+            userButtonRestartGame = new Button();
+            userButtonRestartGame.Name = restartButtonName;
+            userButtonRestartGame.Width = 115;
+            userButtonRestartGame.Height = 35;
+            userButtonRestartGame.Content = "Restart Game";
+            userButtonRestartGame.FontSize = 18;
+            userButtonRestartGame.Foreground = btnPlayGames.Foreground;
+            userButtonRestartGame.Background = btnPlayGames.Background;
+            Canvas.SetLeft(userButtonRestartGame, cpuGamesLine2.X2 - userButtonForPlayWithCPU.Width);
+            Canvas.SetTop(userButtonRestartGame, cpuGamesLine2.Y2 - btnPlayGames.Height - 2);
+            canvasTop.Children.Add(userButtonRestartGame);
+            userButtonRestartGame.Visibility = Visibility.Hidden;
+        }
+
+        /// <summary>
         /// Tabinet table: the computer's hand, the draw pile, the table between the two lines (4 cards face up),
         /// the gathered piles, the user's hand below the second line; the user plays first
         /// </summary>
@@ -250,57 +266,8 @@ namespace ChristmasScratchpadStory.Applications.DrawACardFromTheDeck
                 gameLogicForTabinet.DrawNewCardFromTheAvailableDeck(true, numberOfCards);
                 ArrangeCardsInComputerDeckForTabinet();
 
-                if (AppPrimaryCurrentContext.GetInstance().PrimaryA.Equals(string.Empty) || AppCurrentContext.GetInstance().ActiveLicenseKey.Equals(string.Empty))
-                {
-                    deckForPlayWithComputerHigherCardWins.Clear();
-                    canvasForCardsInDeckFor1stGameWithCPU.Children.Clear();
-                    error = new AppError(AppDefs.ERROR_GUI_TRIAL_MODE_TABINET_GAME_DOES_NOT_HAVE_A_DECK_OF_CARDS,
-                                    AppPrimaryDefs.ERROR_TYPE_WARNING,
-                                    AppDefs.ERROR_GUI_TRIAL_MODE_TABINET_GAME_DOES_NOT_HAVE_A_DECK_OF_CARDS_DETAILS,
-                                    AppDefs.ERROR_GUI_TRIAL_MODE_TABINET_GAME_DOES_NOT_HAVE_A_DECK_OF_CARDS_DETAILS,
-                                    AppDefs.ERROR_GUI_TRIAL_MODE_TABINET_GAME_DOES_NOT_HAVE_A_DECK_OF_CARDS_TEXT);
-                    error.HandleError(true, false);
-                }
-
-                computerGatheredCards = new Canvas();
-                computerGatheredCards.Width = 200;
-                computerGatheredCards.Height = computerCanvas.Height;
-                computerGatheredCards.Background = new SolidColorBrush(Colors.LightBlue);
-                Canvas.SetLeft(computerGatheredCards, scrollViewer1.HorizontalOffset + 10);
-                Canvas.SetTop(computerGatheredCards, Canvas.GetTop(computerCanvas));
-                canvasTop.Children.Add(computerGatheredCards);
-
-                userGatheredCards = new Canvas();
-                userGatheredCards.Width = 200;
-                userGatheredCards.Height = 220;
-                userGatheredCards.Background = new SolidColorBrush(Colors.LightBlue);
-                Canvas.SetLeft(userGatheredCards, scrollViewer1.HorizontalOffset + 10);
-                Canvas.SetTop(userGatheredCards, cpuGamesLine2.Y1);
-                canvasTop.Children.Add(userGatheredCards);
-
-                userButtonForPlayWithCPU = new Button();
-                userButtonForPlayWithCPU.Width = 100;
-                userButtonForPlayWithCPU.Height = 35;
-                userButtonForPlayWithCPU.Content = "Play Card";
-                userButtonForPlayWithCPU.FontSize = 18;
-                userButtonForPlayWithCPU.Foreground = btnPlayGames.Foreground;
-                userButtonForPlayWithCPU.Background = btnPlayGames.Background;
-                Canvas.SetLeft(userButtonForPlayWithCPU, cpuGamesLine2.X2 - userButtonForPlayWithCPU.Width);
-                Canvas.SetTop(userButtonForPlayWithCPU, cpuGamesLine2.Y2 - userButtonForPlayWithCPU.Height - 2);
-                canvasTop.Children.Add(userButtonForPlayWithCPU);
-
-                userButtonRestartGame = new Button();
-                userButtonRestartGame.Name = "btnRestartTabinet";
-                userButtonRestartGame.Width = 115;
-                userButtonRestartGame.Height = 35;
-                userButtonRestartGame.Content = "Restart Game";
-                userButtonRestartGame.FontSize = 18;
-                userButtonRestartGame.Foreground = btnPlayGames.Foreground;
-                userButtonRestartGame.Background = btnPlayGames.Background;
-                Canvas.SetLeft(userButtonRestartGame, cpuGamesLine2.X2 - userButtonRestartGame.Width);
-                Canvas.SetTop(userButtonRestartGame, cpuGamesLine2.Y2 - userButtonRestartGame.Height - 2);
-                canvasTop.Children.Add(userButtonRestartGame);
-                userButtonRestartGame.Visibility = Visibility.Hidden;
+                RemoveTheDeckInTrialAndAddGatheredCards();
+                AddPlayAndRestartButtons("btnRestartTabinet");
 
                 this.userButtonForPlayWithCPU.Click += new RoutedEventHandler(ButtonCreatedByCodeForPlayCardInTabinet_Click);
                 this.userButtonRestartGame.Click += new RoutedEventHandler(ButtonCreatedByRestartingGame_Click);
