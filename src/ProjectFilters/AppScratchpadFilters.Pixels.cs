@@ -292,14 +292,14 @@ namespace ProjectFilters
             return result;
         }
 
-        /// <summary> cuts away the rows and columns at the sides made only of background pixels </summary>
+        /// <summary> cuts away the rows and columns at the sides made only of background pixels; an image made only of background stays as it is </summary>
         private static int[] Trim(int[] px, ref int w, ref int h, Func<int, bool> background)
         {
             int width = w;
             int[] kept = Enumerable.Range(0, px.Length).Where(i => !background(px[i])).ToArray();
             if (kept.Length == 0)
             {
-                throw new InvalidOperationException("Nothing is left of the image after trimming its sides.");
+                return px;
             }
             int left = kept.Min(i => i % width), right = kept.Max(i => i % width), top = kept[0] / width, bottom = kept[kept.Length - 1] / width;
             w = right - left + 1;

@@ -127,7 +127,7 @@ namespace ChristmasScratchpadStory.Tests
         }
 
         [Fact]
-        public void TrimmingCutsTheBackgroundSidesAndFailsWhenNothingIsLeft()
+        public void TrimmingCutsTheBackgroundSidesAndLeavesAnImageOfOnlyBackgroundAsItIs()
         {
             Bitmap bmp = Image(5, 4, (x, y) => x >= 1 && x <= 2 && y == 2 ? Color.Red : Color.Transparent);
             Assert.Equal(new Size(2, 1), filters.FilterBitmap(F.BORDER_TRIMMING_PNG_TO_BLACK, bmp, null).Size);
@@ -135,7 +135,10 @@ namespace ChristmasScratchpadStory.Tests
             Assert.Equal(new Size(4, 3), filters.FilterBitmap(F.BORDER_TRIMMING_PNG_TO_BLACK, framed, Params("SELECTED_COLOR", Color.Blue)).Size);
             Bitmap dot = Image(5, 4, (x, y) => x == 2 && y == 1 ? Color.Red : Color.White);
             Assert.Equal(new Size(1, 1), filters.FilterBitmap(F.BORDER_TRIMMING_PNG_TO_BLACK, dot, Params("COLOR_AT_POSITION_MAXMAX")).Size);
-            Assert.Throws<InvalidOperationException>(() => filters.FilterBitmap(F.REMOVE_TRANSPARENT_SIDES, Image(2, 2, (x, y) => Color.Transparent), null));
+            Bitmap onlyBackground = filters.FilterBitmap(F.BORDER_TRIMMING_PNG_TO_BLACK, Image(2, 2, (x, y) => Color.Blue), Params("COLOR_AT_POSITION_00"));
+            Assert.Equal(new Size(2, 2), onlyBackground.Size);
+            Assert.Equal(Color.FromArgb(255, 0, 0, 255), onlyBackground.GetPixel(1, 1));
+            Assert.Equal(new Size(2, 2), filters.FilterBitmap(F.BORDER_TRIMMING_PNG_TO_BLACK, Image(2, 2, (x, y) => Color.Transparent), null).Size);
             Assert.Throws<ArgumentException>(() => filters.FilterBitmap(null, bmp, null));
         }
 
