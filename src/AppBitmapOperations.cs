@@ -643,14 +643,18 @@ namespace ChristmasScratchpadStory
         public static DrawingBitmap ConvertBitmapTo8BppBitmap(DrawingBitmap oldbmp)
         {
             DrawingBitmap newBitmap =
-                new DrawingBitmap(oldbmp.Width, oldbmp.Height, DrawingImaging.PixelFormat.Format8bppIndexed);
+                new DrawingBitmap(oldbmp.Width, oldbmp.Height, DrawingImaging.PixelFormat.Format32bppArgb);
             DrawingGraphics g = DrawingGraphics.FromImage(newBitmap);
 
             g.PageUnit = DrawingGraphicUnit.Pixel;
             g.DrawImageUnscaled(oldbmp, 0, 0);
             g.Dispose();
 
-            return newBitmap;
+            DrawingBitmap indexedBitmap = newBitmap.Clone(new DrawingRectangle(0, 0, newBitmap.Width, newBitmap.Height),
+                DrawingImaging.PixelFormat.Format8bppIndexed);
+            newBitmap.Dispose();
+
+            return indexedBitmap;
         }
 
         public DrawingBitmap GetBitmapWithSpecifiedColorAndSize(DrawingColor color, int width, int height)
