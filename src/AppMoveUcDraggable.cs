@@ -314,17 +314,17 @@ namespace ChristmasScratchpadStory
                 //Go clockwise animation on a circle
                 angleForCircleMovement += 0.01;
             }
-            if (angleForCircleMovement > 360) //if the angle is greater than 360, subtract 360 to keep it in range
+            if (angleForCircleMovement > 2 * Math.PI) //if the angle (in radians) is greater than 2*PI, subtract 2*PI to keep it in range
             {
-                angleForCircleMovement -= 360;
+                angleForCircleMovement -= 2 * Math.PI;
             }
-            else if (angleForCircleMovement < 0) //else if the angle is lower than 0, reset it to 360
+            else if (angleForCircleMovement < 0) //else if the angle is lower than 0, add 2*PI to bring it back in range
             {
-                angleForCircleMovement = 360;
+                angleForCircleMovement += 2 * Math.PI;
             }
 
             //calculate the x and y coordinates for the user control on the circle with cos and sin.
-            angleForCircleMovement = 360 + angleForCircleMovement;
+            angleForCircleMovement = angleForCircleMovement % (2 * Math.PI);
             System.Drawing.Point CENTER_POINT = new System.Drawing.Point(CircleX, CircleY); //center point x , center point y
             System.Drawing.Point coordinates_point = new System.Drawing.Point(0, 0); //co-ordinates the user control will move to!              
             coordinates_point.Y = CENTER_POINT.Y + (int)Math.Round(CircleRadius * Math.Sin(angleForCircleMovement)); //y coordinate

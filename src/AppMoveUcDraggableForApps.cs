@@ -258,16 +258,16 @@ namespace ChristmasScratchpadStory
                 angleForCircleMovement += 0.01;
             }
 
-            if (angleForCircleMovement > 360.0)
+            if (angleForCircleMovement > 2 * Math.PI)
             {
-                angleForCircleMovement -= 360.0;
+                angleForCircleMovement -= 2 * Math.PI;
             }
             else if (angleForCircleMovement < 0.0)
             {
-                angleForCircleMovement = 360.0;
+                angleForCircleMovement += 2 * Math.PI;
             }
 
-            angleForCircleMovement = 360.0 + angleForCircleMovement;
+            angleForCircleMovement = angleForCircleMovement % (2 * Math.PI);
 
             System.Drawing.Point currentCircleMiddlePoint = new System.Drawing.Point(circleX, circleY);
             System.Drawing.Point pointToCheck = new System.Drawing.Point(0, 0);
