@@ -64,16 +64,20 @@ namespace ChristmasScratchpadStory
 
                     short bpp = BitConverter.ToInt16(dibBuffer, 14);
 
+                    int headerSize = BitConverter.ToInt32(dibBuffer, 0);
+                    int compression = BitConverter.ToInt32(dibBuffer, 16);
+                    long dataOffset = (long)headerSize + ((headerSize == 40 && compression == 3) ? 12L : ((headerSize == 40 && compression == 6) ? 16L : 0L));
+
                     if ((bpp == 32) && (width > 0) && (height > 0) &&
-                        ((long)width * 4L * (long)height <= (long)dibBuffer.Length - 40L))
+                        (dataOffset >= 40L) && ((long)width * 4L * (long)height <= (long)dibBuffer.Length - dataOffset))
                     {
                         GCHandle gch = GCHandle.Alloc(dibBuffer, GCHandleType.Pinned);
                         Bitmap bmp = null;
 
                         try
                         {
-                            IntPtr ptr = new IntPtr((long)gch.AddrOfPinnedObject() + 40);
-                            bmp = new Bitmap(width, height, width * 4, System.Drawing.Imaging.PixelFormat.Format32bppArgb, ptr);
+                            IntPtr ptr = new IntPtr((long)gch.AddrOfPinnedObject() + dataOffset + (long)(height - 1) * (long)width * 4L);
+                            bmp = new Bitmap(width, height, -width * 4, System.Drawing.Imaging.PixelFormat.Format32bppArgb, ptr);
                             Bitmap returnBmp = new Bitmap(bmp);
                             bmp.Dispose();
                             bmp = null;
