@@ -262,7 +262,10 @@ namespace ChristmasScratchpadStory.Applications.DrawACardFromTheDeck
                 else if (playOfCardsSequence.Count % 2 != 0)
                 {
                     ucDraggableForApps lowestInPlayFromComputer = GetLowestCardInComputerHands();
-                    ComputerPlaysThisCardPlayThisCard(lowestInPlayFromComputer);
+                    if (lowestInPlayFromComputer != null)
+                    {
+                        ComputerPlaysThisCardPlayThisCard(lowestInPlayFromComputer);
+                    }
                 }
 
 
@@ -313,7 +316,10 @@ namespace ChristmasScratchpadStory.Applications.DrawACardFromTheDeck
                     {//computer HAS NO CARDS.. therefore, play the lowest card from the deck of the computer and draw a new card, as in the concept of estuaries
 
                         ucDraggableForApps lowestInPlayFromComputer = GetLowestCardInComputerHands();
-                        ComputerPlaysThisCardPlayThisCard(lowestInPlayFromComputer);
+                        if (lowestInPlayFromComputer != null)
+                        {
+                            ComputerPlaysThisCardPlayThisCard(lowestInPlayFromComputer);
+                        }
 
 
                         DrawNewCardFromTheAvailableDeck(true, ((playOfCardsSequence.Count + 1) / 2));
