@@ -93,15 +93,20 @@ namespace ChristmasScratchpadStory.Applications.DrawACardFromTheDeck.Windows
                     tempCanvasBottomMostRightMost.Children.Add(ucCard);
                 }
 
-                BitmapSource bitmapSource = this.GetImageForEntireMainCanvas(tempCanvasBottomMostRightMost);
-                this.image1.Source = bitmapSource;
-
-                this.UpdatePreviewImageWidthHeight(bitmapSource);
-
-                foreach (ucDraggableForApps ucCard in cardsOnCanvasSaved)
+                try
                 {
-                    tempCanvasBottomMostRightMost.Children.Remove(ucCard);
-                    this.parentForm.canvasTop.Children.Add(ucCard);
+                    BitmapSource bitmapSource = this.GetImageForEntireMainCanvas(tempCanvasBottomMostRightMost);
+                    this.image1.Source = bitmapSource;
+
+                    this.UpdatePreviewImageWidthHeight(bitmapSource);
+                }
+                finally
+                {
+                    foreach (ucDraggableForApps ucCard in cardsOnCanvasSaved)
+                    {
+                        tempCanvasBottomMostRightMost.Children.Remove(ucCard);
+                        this.parentForm.canvasTop.Children.Add(ucCard);
+                    }
                 }
             }
             catch (Exception ex)
