@@ -1018,7 +1018,7 @@ namespace ChristmasScratchpadStory
                                             {
                                                 try
                                                 {
-                                                    w = Convert.ToInt32(Node12.InnerText);
+                                                    w = (int)Convert.ToDouble(Node12.InnerText);
                                                 }
                                                 catch
                                                 {
@@ -1033,7 +1033,7 @@ namespace ChristmasScratchpadStory
                                             {
                                                 try
                                                 {
-                                                    h = Convert.ToInt32(Node13.InnerText);
+                                                    h = (int)Convert.ToDouble(Node13.InnerText);
                                                 }
                                                 catch
                                                 {
