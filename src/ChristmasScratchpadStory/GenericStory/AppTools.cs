@@ -126,6 +126,7 @@ namespace ChristmasScratchpadStory
                 bmpImage.DecodePixelWidth = pixelsWidth;
             }
             bmpImage.EndInit();
+            fileStreamToRetrieve.Close();
 
             return bmpImage;
         }
