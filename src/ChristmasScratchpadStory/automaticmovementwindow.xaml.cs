@@ -211,7 +211,11 @@ namespace ChristmasScratchpadStory {
                 AppAutomaticMovementUserPath selectedPath = (AppAutomaticMovementUserPath)listBox1.SelectedItem;
                 mainWindow.LastUcClicked.RecordedPoints.Clear();
                 mainWindow.LastUcClicked.RecordedPoints.AddRange(selectedPath.RecordedPoints);
-                mainWindow.LastUcClicked.DelayInThread = 10;
+                mainWindow.LastUcClicked.RecordedSizePoints.Clear();
+                mainWindow.LastUcClicked.RecordedSizePoints.AddRange(selectedPath.RecordedSizePoints);
+                mainWindow.LastUcClicked.RecordedAnglePoints.Clear();
+                mainWindow.LastUcClicked.RecordedAnglePoints.AddRange(selectedPath.RecordedAnglePoints);
+                mainWindow.LastUcClicked.SetMovementDelay(selectedPath.Delay);
                 if (chkAndStartTheMovement.IsChecked == true) {
                     mainWindow.LastUcClicked.Call_moveControlUserPath_Click();
                 }
