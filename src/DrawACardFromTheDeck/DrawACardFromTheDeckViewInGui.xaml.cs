@@ -403,6 +403,12 @@ namespace ChristmasScratchpadStory.Applications.DrawACardFromTheDeck
                     newDraggable = loopingCard;
                 }
             }
+            if(newDraggable==null)
+            {
+                return null;
+            }
+
+            deckForPlayWithComputerHigherCardWins.Remove(newDraggable);
 
             if (!AppDrawACardFromTheDeckCurrentContext.GetInstance().CardsAreAddedNormallyOrRandomlyRotated)
             {
