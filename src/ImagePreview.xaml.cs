@@ -677,7 +677,7 @@ namespace ChristmasScratchpadStory
             {
                 for (int x = 0; x < bitmapData.Width; ++x)
                 {
-                    int bTemp = *(scan0 + 3);
+                    int bTemp = bytesPerPixel == 4 ? *(scan0 + 3) : 255;
                     alphaPresence[x, y] = bTemp;
                     scan0 += bytesPerPixel;
                 }
