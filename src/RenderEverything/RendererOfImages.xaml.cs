@@ -36,8 +36,8 @@ namespace ChristmasScratchpadStory.RenderEverything
                 
                 Button newButton = new Button();
                 newButton.Tag = apti;
-                newButton.Width = apti.WidthX;
-                newButton.Height = apti.HeightY;
+                newButton.Width = (apti.WidthX * this.ActualWidth) / imgToBeRnd.WidthOfImageOnCanvas;
+                newButton.Height = (apti.HeightY * this.ActualHeight) / imgToBeRnd.HeightOfImageOnCanvas;
                 Canvas.SetLeft(newButton, xRatioChange);
                 Canvas.SetTop(newButton, yRatioChange);
                 this.canvas1.Children.Add(newButton);
