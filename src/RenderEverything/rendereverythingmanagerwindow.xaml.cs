@@ -207,6 +207,34 @@ namespace ChristmasScratchpadStory.RenderEverything
                                 mainWindow.canvas2.Children.Remove(l2);
                             }
 
+                            //Removing lines and references kept by linked points
+                            foreach (ucImageCrop prev in new List<ucImageCrop>(ii.ReferencesToPreviousUcImageCrop))
+                            {
+                                foreach (Line pl in new List<Line>(prev.LinesToNextControl))
+                                {
+                                    AppLineTag plTag = pl.Tag as AppLineTag;
+                                    if (plTag != null && plTag.ThisLineGoesTo == ii)
+                                    {
+                                        mainWindow.canvas2.Children.Remove(pl);
+                                        prev.LinesToNextControl.Remove(pl);
+                                    }
+                                }
+                                prev.ReferencesToNextUcImageCrop.Remove(ii);
+                            }
+                            foreach (ucImageCrop next in new List<ucImageCrop>(ii.ReferencesToNextUcImageCrop))
+                            {
+                                foreach (Line nl in new List<Line>(next.LinesToPreviousControl))
+                                {
+                                    AppLineTag nlTag = nl.Tag as AppLineTag;
+                                    if (nlTag != null && nlTag.ThisLineGoesTo == ii)
+                                    {
+                                        mainWindow.canvas2.Children.Remove(nl);
+                                        next.LinesToPreviousControl.Remove(nl);
+                                    }
+                                }
+                                next.ReferencesToPreviousUcImageCrop.Remove(ii);
+                            }
+
                             //Removing actionpoint
                             mainWindow.LastUcClicked.canvas1.Children.Remove(ii);
                         }
