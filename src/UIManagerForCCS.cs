@@ -108,6 +108,10 @@ namespace ChristmasScratchpadStory
         private void ctxMenuForCanvas_ContextMenuOpening(object sender, ContextMenuEventArgs e)
         {           
             FrameworkElement fe = e.Source as FrameworkElement;
+            while (fe != null && !(fe is Canvas && fe.ContextMenu == this.ctxMenuForCanvas))
+            {
+                fe = System.Windows.Media.VisualTreeHelper.GetParent(fe) as FrameworkElement;
+            }
             if (fe is Canvas)
             {
                 this.loadUnloadImagesForThisCanvas = (Canvas)fe;

@@ -1363,6 +1363,10 @@ namespace ChristmasScratchpadStory
         private void ctxMenuForCanvas_ContextMenuOpening(object sender, ContextMenuEventArgs e)
         {
             FrameworkElement target = e.Source as FrameworkElement;
+            while (target != null && !(target is Canvas && target.ContextMenu == this.ctxMenuForCanvas))
+            {
+                target = System.Windows.Media.VisualTreeHelper.GetParent(target) as FrameworkElement;
+            }
             if (target is Canvas)
             {
                 this.loadUnloadImagesForThisCanvas = ((Canvas)target);
