@@ -12,20 +12,6 @@ using System.Windows.Markup;
 namespace ChristmasScratchpadStory
 {
     /// <summary>
-    /// Interaction logic for ucText.xaml
-    /// </summary>
-    public partial class ucText : UserControl
-    {
-        public ucText()
-        {
-            InitializeComponent();
-        }
-    }
-
-
-
-
-    /// <summary>
     /// Interaction logic for ucImageCrop.xaml
     /// </summary>
     public partial class ucImageCrop : UserControl
@@ -514,113 +500,6 @@ namespace ChristmasScratchpadStory
                     AppDefs.ERROR_GUI_COULD_NOT_DELETE_THIS_UCIMAGECROP_TEXT
                     );
                 error.HandleError(true, false);
-            }
-        }
-    }
-
-
-
-
-
-    /// <summary>
-    /// Interaction logic for ImportantInfoForOnlineBrowser.xaml
-    /// </summary>
-    public partial class ImportantInfoForOnlineBrowser : Window
-    {
-        public ImportantInfoForOnlineBrowser(bool fromButton)
-        {
-            InitializeComponent();
-
-            if (fromButton == false)
-            {
-                if (AppCurrentContext.GetInstance().ImportantInformationForOnlineBrowserWindow > 0)
-                {
-                    AppCurrentContext.GetInstance().ImportantInformationForOnlineBrowserWindow -= 1;
-                }
-
-                if (AppCurrentContext.GetInstance().ImportantInformationForOnlineBrowserWindow > 0)
-                {
-                    textBlock3.Text = AppCurrentContext.GetInstance().ImportantInformationForOnlineBrowserWindow + " more times.";
-                }
-                else
-                {
-                    textBlock2.Visibility = System.Windows.Visibility.Hidden;
-                    textBlock3.Visibility = System.Windows.Visibility.Hidden;
-                }
-            }
-            else
-            {
-                textBlock2.Visibility = System.Windows.Visibility.Hidden;
-                textBlock3.Visibility = System.Windows.Visibility.Hidden;
-            }
-        }
-    }
-}
-
-namespace ChristmasScratchpadStory.ImageFilters
-{
-    /// <summary>
-    /// Interaction logic for AppBlur.xaml
-    /// </summary>
-    public partial class AppBlur : Window
-    {
-        private MainWindow parentWindow;
-        private AppError error;
-        public AppBlur(MainWindow parentWindowParam)
-        {
-            InitializeComponent();
-
-            parentWindow = parentWindowParam;
-            this.Owner = parentWindow;
-            this.Icon = parentWindow.Icon;
-        }
-
-        private void btnApply_Click(object sender, RoutedEventArgs e)
-        {
-            try
-            {
-                if (parentWindow.LastUcClicked != null)
-                {
-                    ProjectFilters.AppScratchpadFilters filters = new ProjectFilters.AppScratchpadFilters();
-                    AppBitmapOperations bitmapOperations = new AppBitmapOperations();
-                    ImageSource tempSource = parentWindow.LastUcClicked.image1.Source;
-                    parentWindow.LastUcClicked.image1.Source = (ImageSource)
-                        filters.FilterImage(
-                        ProjectFilters.AppFilterDefinitions.INDIVIDUAL_FILTERS.BLUR, 
-                        parentWindow.LastUcClicked.image1.Source, 
-                        null
-                        );
-                    bitmapOperations.CheckIfImageSourceIsBitmapImageAndIfItIsDisposeIt(tempSource);
-                }
-            }
-            catch (Exception ex)
-            {
-                error = new AppError(
-                    AppDefs.ERROR_GUI_COULD_NOT_FILTER_IMAGE,
-                    AppDefs.ERROR_GUI_COULD_NOT_FILTER_IMAGE_DETAILS,
-                    ex.Message + " " + ex.StackTrace,
-                    AppDefs.ERROR_GUI_COULD_NOT_FILTER_IMAGE_TEXT
-                    );
-                error.HandleError(true, false);
-            }
-        }
-
-        private void Window_PreviewKeyDown(object sender, KeyEventArgs e)
-        {
-            try
-            {
-                if (e.Key == Key.Escape)
-                {
-                    this.Close();
-                    if (parentWindow != null)
-                    {
-                        parentWindow.Activate();
-                    }
-                }
-            }
-            catch
-            {
-                // do nothing
             }
         }
     }
