@@ -1,24 +1,42 @@
-using System.Linq;
-using System.Windows;
-using System.Windows.Controls;
-using System.Windows.Ink;
-using System.Xml.XPath;
+namespace ChristmasScratchpadStory
+{
+    public class AppGenericObject
+    {
+        private object _genericObject1;
+        private object _genericObject2;
+        private object _genericObject3;
+        private object _genericObject4;
 
+        public AppGenericObject()
+        {
+            this._genericObject1 = null;
+            this._genericObject2 = null;
+            this._genericObject3 = null;
+            this._genericObject4 = null;
+        }
 
-using System.Windows.Automation;
-using System.Windows.Automation.Peers;
-using System.Windows.Media.Animation;
-using System.Xml.Schema;
-using System.Xml.Serialization;
+        public object GenericObject1
+        {
+            get { return _genericObject1; }
+            set { _genericObject1 = value; }
+        }
 
-namespace ChristmasScratchpadStory {
-	// generic object to be used in collections for passing
-	// info about a specific thing the user added/removed from the app
-	public class AppGenericObject {
+        public object GenericObject2
+        {
+            get { return _genericObject2; }
+            set { _genericObject2 = value; }
+        }
 
-		public string GenericObject1;
-		public string GenericObject2;
+        public object GenericObject3
+        {
+            get { return _genericObject3; }
+            set { _genericObject3 = value; }
+        }
 
-	} // end class definition
-
+        public object GenericObject4
+        {
+            get { return _genericObject4; }
+            set { _genericObject4 = value; }
+        }
+    }
 }
