@@ -1,472 +1,476 @@
+using System;
+using System.Collections.Generic;
 using System.Windows;
-using System.Windows.Controls; //Button
+using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
 using System.Windows.Media;
+using System.Windows.Markup;
 
 namespace ChristmasScratchpadStory
 {
+    /// <summary>
+    /// Handles all canvases, buttons (for opening images) etc.
+    /// </summary>
     public partial class UIManagerFor2DWorld
     {
-        public void CreateCanvasBuildings2D(Canvas targetCanvas)
+        private MainWindow parentWindow;
+        private AppInitializeOperations2DWorld initializeOps2DWorld;          //Contains init methods
+        private AppInitializeLoadImageButtons2DWorld initializeLoadImageButtonOps2DWorld; //Contains init methods for loaded images
+
+        private AppError error;
+       
+        // Fields to store the UserControlls, Buttons
+        private System.Windows.Controls.Canvas canvasAnimals2D, 
+                canvasCharacters2D, canvasHeads2D, canvasCubeCreatures2D, canvasGhosts2D, canvasPumpkins2D, canvasSmilies2D, 
+                canvasStars2D, canvasWeather2D, canvasEyes2D, canvasMouth2D, canvasNose2D, canvasTrees2D,
+                canvasPlants2D, canvasLianas2D, canvasBush2D, canvasGrass2D, canvasFlowers2D, canvasFruits2D, canvasVegetables2D,
+                canvasMushrooms2D, canvasCallouts2D, canvasBuildings2D, canvasShops2D, canvasHouseRelated2D,
+                canvasSigns2D, canvasWood2D, canvasToys2D, canvasBoxesAndBags2D, canvasVehicles2D, canvasCMaterials2D,
+                canvasTools2D, canvasButtons2D, canvasLadders2D, canvasLandscape2D, canvasSnowLandscape2D, canvasLandscapeObjects2D, canvasPaper2D,
+                canvasFrames2D, canvasFood2D, canvasSpices2D, canvasDrinks2D, canvasBottles2D, canvasGlasses2D,
+                canvasJars2D, canvasEggs2D, canvasCakesAndCandles2D, canvasHoliday2D, canvasParty2D, canvasChemical2D,
+                canvasHats2D, canvasClothes2D, canvasShoes2D, canvasBalls2D, canvasJewels2D, canvasArtifacts2D, canvasTrophies2D,
+                canvasDesign2D, canvasOther2D;
+
+        private Button buttonAnimalsLoad2D, buttonCharactersLoad2D, buttonHeadsLoad2D, buttonCubeCreaturesLoad2D,
+                buttonGhostsLoad2D, buttonPumpkinsLoad2D, buttonSmiliesLoad2D, buttonStarsLoad2D, buttonWeatherLoad2D, buttonEyesLoad2D,
+                buttonMouthLoad2D, buttonNoseLoad2D, buttonTreesLoad2D, buttonPlantsLoad2D, buttonLianasLoad2D, buttonBushLoad2D,
+                buttonGrassLoad2D, buttonFlowersLoad2D, buttonFruitsLoad2D, buttonVegetablesLoad2D, buttonMushroomsLoad2D,
+                buttonCalloutsLoad2D, buttonBuildingsLoad2D, buttonShopsLoad2D, buttonHouseRelatedLoad2D,
+                buttonSignsLoad2D, buttonWoodLoad2D, buttonToysLoad2D, buttonBoxesAndBagsLoad2D, buttonVehiclesLoad2D,
+                buttonCMaterialsLoad2D, buttonToolsLoad2D, buttonButtonsLoad2D, buttonLaddersLoad2D, buttonLandscapeLoad2D,
+                buttonSnowLandscapeLoad2D, buttonLandscapeObjectsLoad2D, buttonPaperLoad2D, buttonFramesLoad2D, buttonFoodLoad2D,
+                buttonSpicesLoad2D, buttonDrinksLoad2D, buttonBottlesLoad2D, buttonGlassesLoad2D,
+                buttonJarsLoad2D, buttonEggsLoad2D, buttonCakesAndCandlesLoad2D, buttonHolidayLoad2D, buttonPartyLoad2D, buttonChemicalLoad2D,
+                buttonHatsLoad2D, buttonClothesLoad2D, buttonShoesLoad2D, buttonBallsLoad2D, buttonJewelsLoad2D, buttonArtifactsLoad2D, buttonTrophiesLoad2D,
+                buttonDesignLoad2D, buttonOtherLoad2D;
+        
+        private ContextMenu ctxMenuForCanvas;      //Each time when we open a canvas, we will create a new instance of this object with the relevant menu items
+        private Canvas loadUnloadImagesForThisCanvas = null;    //If we want to load or unload images, the canvas will be stored here
+        private List<ucDraggable> listWithImagestoRemove;     //store here the images which we want to unload;
+
+        /// <summary>
+        /// Constructor: Will generate all canvases
+        /// </summary>
+        /// <param name="parentWindowParam"></param>
+        public UIManagerFor2DWorld(MainWindow parentWindowParam)
         {
-            canvasBuildings2D = new Canvas();
+            this.parentWindow = parentWindowParam;
+            this.initializeOps2DWorld = new AppInitializeOperations2DWorld();
+            this.initializeLoadImageButtonOps2DWorld = new AppInitializeLoadImageButtons2DWorld();
+       
+            this.loadUnloadImagesForThisCanvas = null;    //If we want to load or unload images, the canvas will be stored here
+            
 
-            canvasBuildings2D.ContextMenu = ctxMenuForCanvas;
-            canvasBuildings2D.ContextMenuOpening += new ContextMenuEventHandler(ctxMenuForCanvas_ContextMenuOpening);
+            //CONTEXT MENU - Must be created here
+            this.ctxMenuForCanvas = new ContextMenu();
 
-            canvasBuildings2D.Width = 225;
-            canvasBuildings2D.Height = 1790;
-            targetCanvas.Children.Add(canvasBuildings2D);
-            canvasBuildings2D.Background = new SolidColorBrush(Colors.Lime);
-            Canvas.SetLeft(canvasBuildings2D, 2);
-            Canvas.SetTop(canvasBuildings2D, 1);
+            //LOAD IMAGE
+            MenuItem menuItemLoad = new MenuItem();
+            menuItemLoad.Header = "Load Images";
+            menuItemLoad.Click += new RoutedEventHandler(menuItem1_Click);
+            this.ctxMenuForCanvas.Items.Add(menuItemLoad);
 
-            Label labelBuildings = new Label();
-            labelBuildings.Height = 34;
-            labelBuildings.Width = 134;
-            labelBuildings.FontSize = 18;
-            labelBuildings.Content = "Buildings";
-            canvasBuildings2D.Children.Add(labelBuildings);
-            Canvas.SetLeft(labelBuildings, 91);
-            Canvas.SetTop(labelBuildings, 0);
+            //UNLOAD IMAGE
+            MenuItem menuItemUnload = new MenuItem();
+            menuItemUnload.Header = "Unload Images";
+            menuItemUnload.Click += new RoutedEventHandler(menuItem2_Click);
+            this.ctxMenuForCanvas.Items.Add(menuItemUnload);
 
-            buttonBuildingsLoad2D = new Button();
-            buttonBuildingsLoad2D.Width = 40;
-            buttonBuildingsLoad2D.Height = 27;
-            buttonBuildingsLoad2D.Content = "Load";
-            canvasBuildings2D.Children.Add(buttonBuildingsLoad2D);
-            Canvas.SetLeft(buttonBuildingsLoad2D, 50);
-            Canvas.SetTop(buttonBuildingsLoad2D, 4);
-            buttonBuildingsLoad2D.Click += new RoutedEventHandler(buttonBuildingsLoad2D_Click);
+            //SEPARATOR
+            Separator sep = new Separator();
+            this.ctxMenuForCanvas.Items.Add(sep);
+
+            //INCREASE CANVAS
+            MenuItem menuItemIncreaseHeight = new MenuItem();
+            menuItemIncreaseHeight.Header = "Increase Tab Item Height";
+            menuItemIncreaseHeight.Click += new RoutedEventHandler(menuItem3_Click);
+            this.ctxMenuForCanvas.Items.Add(menuItemIncreaseHeight);
+
+            //SHOW MY QUICK ACCESS WINDOW
+            MenuItem menuItemShowQuickAccess = new MenuItem();
+            menuItemShowQuickAccess.Header = "Show Fast Access Window";
+            menuItemShowQuickAccess.Click += new RoutedEventHandler(menuItem4_Click);        //this method checks, which am I
+            this.ctxMenuForCanvas.Items.Add(menuItemShowQuickAccess);
+
+            //Init images which we want to remove
+            listWithImagestoRemove = new List<ucDraggable>();
         }
 
-        public void CreateCanvasShops2D(Canvas targetCanvas)
+        private void menuItem4_Click(object sender, RoutedEventArgs e)
         {
-            canvasShops2D = new Canvas();
-
-            canvasShops2D.ContextMenu = ctxMenuForCanvas;
-            canvasShops2D.ContextMenuOpening += new ContextMenuEventHandler(ctxMenuForCanvas_ContextMenuOpening);
-
-            canvasShops2D.Width = 225;
-            canvasShops2D.Height = 260;
-            targetCanvas.Children.Add(canvasShops2D);
-            canvasShops2D.Background = new SolidColorBrush(Colors.Lime);
-            Canvas.SetLeft(canvasShops2D, 2);
-            Canvas.SetTop(canvasShops2D, Canvas.GetTop(canvasBuildings2D) + canvasBuildings2D.Height + 1);
-
-            Label labelShops = new Label();
-            labelShops.Height = 34;
-            labelShops.Width = 134;
-            labelShops.FontSize = 18;
-            labelShops.Content = "Shops";
-            canvasShops2D.Children.Add(labelShops);
-            Canvas.SetLeft(labelShops, 91);
-            Canvas.SetTop(labelShops, 0);
-
-            buttonShopsLoad2D = new Button();
-            buttonShopsLoad2D.Width = 40;
-            buttonShopsLoad2D.Height = 27;
-            buttonShopsLoad2D.Content = "Load";
-            canvasShops2D.Children.Add(buttonShopsLoad2D);
-            Canvas.SetLeft(buttonShopsLoad2D, 50);
-            Canvas.SetTop(buttonShopsLoad2D, 4);
-            buttonShopsLoad2D.Click += new RoutedEventHandler(buttonShopsLoad2D_Click);
+            if (AppPrimaryDefs.APPLICATION_NAME.ToUpper().Equals("CHARACTER CREATOR SCRATCHPAD"))
+            {
+                FastCanvasAccessCCS accessCanvasFast = new FastCanvasAccessCCS(parentWindow);
+                accessCanvasFast.Show();
+            }
+            else if (AppPrimaryDefs.APPLICATION_NAME.ToUpper().Equals("2D WORLD CREATOR SCRATCHPAD"))
+            {
+                FastCanvasAccess2DWorld accessCanvasFast = new FastCanvasAccess2DWorld(parentWindow);
+                accessCanvasFast.Show();
+            } 
         }
-
-        public void CreateCanvasHouseRelated2D(Canvas targetCanvas)
+        #region //MENU ITEM 3
+        private void menuItem3_Click(object sender, RoutedEventArgs e)
         {
-            canvasHouseRelated2D = new Canvas();
+            #region //INCREASING
+            try
+            {
 
-            canvasHouseRelated2D.ContextMenu = ctxMenuForCanvas;
-            canvasHouseRelated2D.ContextMenuOpening += new ContextMenuEventHandler(ctxMenuForCanvas_ContextMenuOpening);
-
-            canvasHouseRelated2D.Width = 225;
-            canvasHouseRelated2D.Height = 370;
-            targetCanvas.Children.Add(canvasHouseRelated2D);
-            canvasHouseRelated2D.Background = new SolidColorBrush(Colors.Lime);
-            Canvas.SetLeft(canvasHouseRelated2D, 2);
-            Canvas.SetTop(canvasHouseRelated2D, Canvas.GetTop(canvasShops2D) + canvasShops2D.Height + 1);
-
-            Label labelHouseRelated = new Label();
-            labelHouseRelated.Height = 34;
-            labelHouseRelated.Width = 134;
-            labelHouseRelated.FontSize = 18;
-            labelHouseRelated.Content = "House Related";
-            canvasHouseRelated2D.Children.Add(labelHouseRelated);
-            Canvas.SetLeft(labelHouseRelated, 61);
-            Canvas.SetTop(labelHouseRelated, 0);
-
-            buttonHouseRelatedLoad2D = new Button();
-            buttonHouseRelatedLoad2D.Width = 40;
-            buttonHouseRelatedLoad2D.Height = 27;
-            buttonHouseRelatedLoad2D.Content = "Load";
-            canvasHouseRelated2D.Children.Add(buttonHouseRelatedLoad2D);
-            Canvas.SetLeft(buttonHouseRelatedLoad2D, 20);
-            Canvas.SetTop(buttonHouseRelatedLoad2D, 4);
-            buttonHouseRelatedLoad2D.Click += new RoutedEventHandler(buttonHouseRelatedLoad2D_Click);
+                if (this.parentWindow != null)
+                {
+                    if (this.parentWindow.tabControl1.SelectedItem == this.parentWindow.tabItem1)
+                    {
+                        this.parentWindow.canvas3.Height = this.parentWindow.canvas3.Height + 250;
+                    }
+                    else if (this.parentWindow.tabControl1.SelectedItem == this.parentWindow.tabItem2)
+                    {
+                        this.parentWindow.canvas4.Height = this.parentWindow.canvas4.Height + 250;
+                    }
+                    else if (this.parentWindow.tabControl1.SelectedItem == this.parentWindow.tabItem3)
+                    {
+                        this.parentWindow.canvas5.Height = this.parentWindow.canvas5.Height + 250;
+                    }        
+                }
+            }
+            catch (Exception exc)
+            {
+                this.error = new AppError(
+                          AppDefs.ERROR_GUI_COULD_NOT_INCREASE_CANVAS_HEIGHT,
+                          AppDefs.ERROR_GUI_COULD_NOT_INCREASE_CANVAS_HEIGHT_DETAILS,
+                          exc.Message + " " + exc.StackTrace,
+                          AppDefs.ERROR_GUI_COULD_NOT_INCREASE_CANVAS_HEIGHT_TEXT);
+                this.error.HandleError(true, false);
+            }
+            #endregion
         }
+        #endregion
+        #region //ANIMALS
 
-        public void CreateCanvasSigns2D(Canvas targetCanvas)
+        /// <summary>
+        /// Creates the animals canvas 
+        /// </summary>
+        public void CreateCanvasAnimals2D(Canvas targetCanvas)
         {
-            canvasSigns2D = new Canvas();
+            this.canvasAnimals2D = new System.Windows.Controls.Canvas();
+            this.canvasAnimals2D.ContextMenu = this.ctxMenuForCanvas;                                 //Must be set here - because it is generated at INIT top
+            this.canvasAnimals2D.ContextMenuOpening += new ContextMenuEventHandler(ctxMenuForCanvas_ContextMenuOpening);      //Adding opening event, for disabling menu items based on conditions
+            this.canvasAnimals2D.Width = 225;
+            this.canvasAnimals2D.Height = 750;
+            targetCanvas.Children.Add(canvasAnimals2D);
+            Canvas.SetLeft(this.canvasAnimals2D, 2);
+            Canvas.SetTop(this.canvasAnimals2D, 5);
+            this.canvasAnimals2D.Background = new SolidColorBrush(Colors.Lime);
 
-            canvasSigns2D.ContextMenu = ctxMenuForCanvas;
-            canvasSigns2D.ContextMenuOpening += new ContextMenuEventHandler(ctxMenuForCanvas_ContextMenuOpening);
 
-            canvasSigns2D.Width = 225;
-            canvasSigns2D.Height = 760;
-            targetCanvas.Children.Add(canvasSigns2D);
-            canvasSigns2D.Background = new SolidColorBrush(Colors.Lime);
-            Canvas.SetLeft(canvasSigns2D, 2);
-            Canvas.SetTop(canvasSigns2D, Canvas.GetTop(canvasHouseRelated2D) + canvasHouseRelated2D.Height + 1);
+            //Label
+            Label label1 = new Label();
+            label1.Height = 34;
+            label1.Width = 74;
+            label1.FontSize = 18;
+            label1.Content = "Animals";
+            this.canvasAnimals2D.Children.Add(label1);
+            Canvas.SetLeft(label1, 91);
+            Canvas.SetTop(label1, 0);
 
-            Label labelSigns = new Label();
-            labelSigns.Height = 34;
-            labelSigns.Width = 134;
-            labelSigns.FontSize = 18;
-            labelSigns.Content = "Signs";
-            canvasSigns2D.Children.Add(labelSigns);
-            Canvas.SetLeft(labelSigns, 91);
-            Canvas.SetTop(labelSigns, 0);
 
-            buttonSignsLoad2D = new Button();
-            buttonSignsLoad2D.Width = 40;
-            buttonSignsLoad2D.Height = 27;
-            buttonSignsLoad2D.Content = "Load";
-            canvasSigns2D.Children.Add(buttonSignsLoad2D);
-            Canvas.SetLeft(buttonSignsLoad2D, 50);
-            Canvas.SetTop(buttonSignsLoad2D, 4);
-            buttonSignsLoad2D.Click += new RoutedEventHandler(buttonSignsLoad2D_Click);
+            this.buttonAnimalsLoad2D = new Button();
+            this.buttonAnimalsLoad2D.Width = 40;
+            this.buttonAnimalsLoad2D.Height = 27;
+            this.buttonAnimalsLoad2D.Content = "Load";
+
+            this.canvasAnimals2D.Children.Add(this.buttonAnimalsLoad2D);
+            Canvas.SetLeft(this.buttonAnimalsLoad2D, 40);
+            Canvas.SetTop(this.buttonAnimalsLoad2D, 4);
+
+            this.buttonAnimalsLoad2D.Click += new RoutedEventHandler(buttonAnimalsLoad2D_Click);
         }
+        #endregion
+        #region //CHARACTERS
 
-        public void CreateCanvasWood2D(Canvas targetCanvas)
+        /// <summary>
+        /// Creates the characters canvas 
+        /// </summary>
+        public void CreateCanvasCharacters2D(Canvas targetCanvas)
         {
-            canvasWood2D = new Canvas();
+            this.canvasCharacters2D = new System.Windows.Controls.Canvas();
+            this.canvasCharacters2D.ContextMenu = this.ctxMenuForCanvas;                                 //Must be set here - because it is generated at INIT top
+            this.canvasCharacters2D.ContextMenuOpening += new ContextMenuEventHandler(ctxMenuForCanvas_ContextMenuOpening);      //Adding opening event, for disabling menu items based on conditions
+            this.canvasCharacters2D.Width = 225;
+            this.canvasCharacters2D.Height = 2180;
+            targetCanvas.Children.Add(canvasCharacters2D);
+            this.canvasCharacters2D.Background = new SolidColorBrush(Colors.Lime);
+            Canvas.SetLeft(this.canvasCharacters2D, 2);
+            Canvas.SetTop(this.canvasCharacters2D, Canvas.GetTop(this.canvasAnimals2D) + this.canvasAnimals2D.Height + 1);
 
-            canvasWood2D.ContextMenu = ctxMenuForCanvas;
-            canvasWood2D.ContextMenuOpening += new ContextMenuEventHandler(ctxMenuForCanvas_ContextMenuOpening);
 
-            canvasWood2D.Width = 225;
-            canvasWood2D.Height = 320;
-            targetCanvas.Children.Add(canvasWood2D);
-            canvasWood2D.Background = new SolidColorBrush(Colors.Lime);
-            Canvas.SetLeft(canvasWood2D, 2);
-            Canvas.SetTop(canvasWood2D, Canvas.GetTop(canvasSigns2D) + canvasSigns2D.Height + 1);
+            //Label
+            Label label1 = new Label();
+            label1.Height = 34;
+            label1.Width = 94;
+            label1.FontSize = 18;
+            label1.Content = "Characters";
+            this.canvasCharacters2D.Children.Add(label1);
+            Canvas.SetLeft(label1, 81);
+            Canvas.SetTop(label1, 0);
 
-            Label labelWood = new Label();
-            labelWood.Height = 34;
-            labelWood.Width = 134;
-            labelWood.FontSize = 18;
-            labelWood.Content = "Wood";
-            canvasWood2D.Children.Add(labelWood);
-            Canvas.SetLeft(labelWood, 91);
-            Canvas.SetTop(labelWood, 0);
 
-            buttonWoodLoad2D = new Button();
-            buttonWoodLoad2D.Width = 40;
-            buttonWoodLoad2D.Height = 27;
-            buttonWoodLoad2D.Content = "Load";
-            canvasWood2D.Children.Add(buttonWoodLoad2D);
-            Canvas.SetLeft(buttonWoodLoad2D, 50);
-            Canvas.SetTop(buttonWoodLoad2D, 4);
-            buttonWoodLoad2D.Click += new RoutedEventHandler(buttonWoodLoad2D_Click);
+            this.buttonCharactersLoad2D = new Button();
+            this.buttonCharactersLoad2D.Width = 40;
+            this.buttonCharactersLoad2D.Height = 27;
+            this.buttonCharactersLoad2D.Content = "Load";
+
+            this.canvasCharacters2D.Children.Add(this.buttonCharactersLoad2D);
+            Canvas.SetLeft(this.buttonCharactersLoad2D, 40);
+            Canvas.SetTop(this.buttonCharactersLoad2D, 4);
+
+            this.buttonCharactersLoad2D.Click += new RoutedEventHandler(buttonCharactersLoad2D_Click);
         }
+        #endregion
 
-        public void CreateCanvasToys2D(Canvas targetCanvas)
+        #region //HEADS
+
+        /// <summary>
+        /// Creates the heads canvas 
+        /// </summary>
+        public void CreateCanvasHeads2D(Canvas targetCanvas)
         {
-            canvasToys2D = new Canvas();
+            this.canvasHeads2D = new System.Windows.Controls.Canvas();
+            this.canvasHeads2D.ContextMenu = this.ctxMenuForCanvas;                                 //Must be set here - because it is generated at INIT top
+            this.canvasHeads2D.ContextMenuOpening += new ContextMenuEventHandler(ctxMenuForCanvas_ContextMenuOpening);      //Adding opening event, for disabling menu items based on conditions
+            this.canvasHeads2D.Width = 225;
+            this.canvasHeads2D.Height = 320;
+            targetCanvas.Children.Add(canvasHeads2D);
+            this.canvasHeads2D.Background = new SolidColorBrush(Colors.Lime);
+            Canvas.SetLeft(this.canvasHeads2D, 2);
+            Canvas.SetTop(this.canvasHeads2D, Canvas.GetTop(this.canvasCharacters2D) + this.canvasCharacters2D.Height + 1);
 
-            canvasToys2D.ContextMenu = ctxMenuForCanvas;
-            canvasToys2D.ContextMenuOpening += new ContextMenuEventHandler(ctxMenuForCanvas_ContextMenuOpening);
 
-            canvasToys2D.Width = 225;
-            canvasToys2D.Height = 260;
-            targetCanvas.Children.Add(canvasToys2D);
-            canvasToys2D.Background = new SolidColorBrush(Colors.Lime);
-            Canvas.SetLeft(canvasToys2D, 2);
-            Canvas.SetTop(canvasToys2D, Canvas.GetTop(canvasWood2D) + canvasWood2D.Height + 1);
+            //Label
+            Label label1 = new Label();
+            label1.Height = 34;
+            label1.Width = 134;
+            label1.FontSize = 18;
+            label1.Content = "Heads";
+            this.canvasHeads2D.Children.Add(label1);
+            Canvas.SetLeft(label1, 91);
+            Canvas.SetTop(label1, 0);
 
-            Label labelToys = new Label();
-            labelToys.Height = 34;
-            labelToys.Width = 134;
-            labelToys.FontSize = 18;
-            labelToys.Content = "Toys";
-            canvasToys2D.Children.Add(labelToys);
-            Canvas.SetLeft(labelToys, 91);
-            Canvas.SetTop(labelToys, 0);
+            this.buttonHeadsLoad2D = new Button();
+            this.buttonHeadsLoad2D.Width = 40;
+            this.buttonHeadsLoad2D.Height = 27;
+            this.buttonHeadsLoad2D.Content = "Load";
 
-            buttonToysLoad2D = new Button();
-            buttonToysLoad2D.Width = 40;
-            buttonToysLoad2D.Height = 27;
-            buttonToysLoad2D.Content = "Load";
-            canvasToys2D.Children.Add(buttonToysLoad2D);
-            Canvas.SetLeft(buttonToysLoad2D, 50);
-            Canvas.SetTop(buttonToysLoad2D, 4);
-            buttonToysLoad2D.Click += new RoutedEventHandler(buttonToysLoad2D_Click);
+            this.canvasHeads2D.Children.Add(this.buttonHeadsLoad2D);
+            Canvas.SetLeft(this.buttonHeadsLoad2D, 50);
+            Canvas.SetTop(this.buttonHeadsLoad2D, 4);
+
+            this.buttonHeadsLoad2D.Click += new RoutedEventHandler(buttonHeadsLoad2D_Click);
         }
+        #endregion
+        #region //CUBE CREATURES
 
-        public void CreateCanvasBoxesAndBags2D(Canvas targetCanvas)
+        /// <summary>
+        /// Creates the cube creatures canvas 
+        /// </summary>
+        public void CreateCanvasCubeCreatures2D(Canvas targetCanvas)
         {
-            canvasBoxesAndBags2D = new Canvas();
+            this.canvasCubeCreatures2D = new System.Windows.Controls.Canvas();
+            this.canvasCubeCreatures2D.ContextMenu = this.ctxMenuForCanvas;                                 //Must be set here - because it is generated at INIT top
+            this.canvasCubeCreatures2D.ContextMenuOpening += new ContextMenuEventHandler(ctxMenuForCanvas_ContextMenuOpening);      //Adding opening event, for disabling menu items based on conditions
+            this.canvasCubeCreatures2D.Width = 225;
+            this.canvasCubeCreatures2D.Height = 650;
+            targetCanvas.Children.Add(canvasCubeCreatures2D);
+            this.canvasCubeCreatures2D.Background = new SolidColorBrush(Colors.Lime);
+            Canvas.SetLeft(this.canvasCubeCreatures2D, 2);
+            Canvas.SetTop(this.canvasCubeCreatures2D, Canvas.GetTop(this.canvasHeads2D) + this.canvasHeads2D.Height + 1);
 
-            canvasBoxesAndBags2D.ContextMenu = ctxMenuForCanvas;
-            canvasBoxesAndBags2D.ContextMenuOpening += new ContextMenuEventHandler(ctxMenuForCanvas_ContextMenuOpening);
 
-            canvasBoxesAndBags2D.Width = 225;
-            canvasBoxesAndBags2D.Height = 370;
-            targetCanvas.Children.Add(canvasBoxesAndBags2D);
-            canvasBoxesAndBags2D.Background = new SolidColorBrush(Colors.Lime);
-            Canvas.SetLeft(canvasBoxesAndBags2D, 2);
-            Canvas.SetTop(canvasBoxesAndBags2D, Canvas.GetTop(canvasToys2D) + canvasToys2D.Height + 1);
+            //Label
+            Label label1 = new Label();
+            label1.Height = 34;
+            label1.Width = 134;
+            label1.FontSize = 18;
+            label1.Content = "Cube Creatures";
+            this.canvasCubeCreatures2D.Children.Add(label1);
+            Canvas.SetLeft(label1, 61);
+            Canvas.SetTop(label1, 0);
 
-            Label labelBoxesAndBags = new Label();
-            labelBoxesAndBags.Height = 34;
-            labelBoxesAndBags.Width = 134;
-            labelBoxesAndBags.FontSize = 18;
-            labelBoxesAndBags.Content = "Boxes and Bags";
-            canvasBoxesAndBags2D.Children.Add(labelBoxesAndBags);
-            Canvas.SetLeft(labelBoxesAndBags, 61);
-            Canvas.SetTop(labelBoxesAndBags, 0);
+            this.buttonCubeCreaturesLoad2D = new Button();
+            this.buttonCubeCreaturesLoad2D.Width = 40;
+            this.buttonCubeCreaturesLoad2D.Height = 27;
+            this.buttonCubeCreaturesLoad2D.Content = "Load";
 
-            buttonBoxesAndBagsLoad2D = new Button();
-            buttonBoxesAndBagsLoad2D.Width = 40;
-            buttonBoxesAndBagsLoad2D.Height = 27;
-            buttonBoxesAndBagsLoad2D.Content = "Load";
-            canvasBoxesAndBags2D.Children.Add(buttonBoxesAndBagsLoad2D);
-            Canvas.SetLeft(buttonBoxesAndBagsLoad2D, 20);
-            Canvas.SetTop(buttonBoxesAndBagsLoad2D, 4);
-            buttonBoxesAndBagsLoad2D.Click += new RoutedEventHandler(buttonBoxesAndBagsLoad2D_Click);
+            this.canvasCubeCreatures2D.Children.Add(this.buttonCubeCreaturesLoad2D);
+            Canvas.SetLeft(this.buttonCubeCreaturesLoad2D, 20);
+            Canvas.SetTop(this.buttonCubeCreaturesLoad2D, 4);
+
+            this.buttonCubeCreaturesLoad2D.Click += new RoutedEventHandler(buttonCubeCreaturesLoad2D_Click);
         }
+        #endregion
+        #region //GHOSTS
 
-        public void CreateCanvasVehicles2D(Canvas targetCanvas)
+        /// <summary>
+        /// Creates the ghosts canvas 
+        /// </summary>
+        public void CreateCanvasGhosts2D(Canvas targetCanvas)
         {
-            canvasVehicles2D = new Canvas();
+            this.canvasGhosts2D = new System.Windows.Controls.Canvas();
+            this.canvasGhosts2D.ContextMenu = this.ctxMenuForCanvas;                                 //Must be set here - because it is generated at INIT top
+            this.canvasGhosts2D.ContextMenuOpening += new ContextMenuEventHandler(ctxMenuForCanvas_ContextMenuOpening);      //Adding opening event, for disabling menu items based on conditions
+            this.canvasGhosts2D.Width = 225;
+            this.canvasGhosts2D.Height = 420;
+            targetCanvas.Children.Add(canvasGhosts2D);
+            this.canvasGhosts2D.Background = new SolidColorBrush(Colors.Lime);
+            Canvas.SetLeft(this.canvasGhosts2D, 2);
+            Canvas.SetTop(this.canvasGhosts2D, Canvas.GetTop(this.canvasCubeCreatures2D) + this.canvasCubeCreatures2D.Height + 1);
 
-            canvasVehicles2D.ContextMenu = ctxMenuForCanvas;
-            canvasVehicles2D.ContextMenuOpening += new ContextMenuEventHandler(ctxMenuForCanvas_ContextMenuOpening);
 
-            canvasVehicles2D.Width = 225;
-            canvasVehicles2D.Height = 320;
-            targetCanvas.Children.Add(canvasVehicles2D);
-            canvasVehicles2D.Background = new SolidColorBrush(Colors.Lime);
-            Canvas.SetLeft(canvasVehicles2D, 2);
-            Canvas.SetTop(canvasVehicles2D, Canvas.GetTop(canvasBoxesAndBags2D) + canvasBoxesAndBags2D.Height + 1);
+            //Label
+            Label label1 = new Label();
+            label1.Height = 34;
+            label1.Width = 134;
+            label1.FontSize = 18;
+            label1.Content = "Ghosts";
+            this.canvasGhosts2D.Children.Add(label1);
+            Canvas.SetLeft(label1, 91);
+            Canvas.SetTop(label1, 0);
 
-            Label labelVehicles = new Label();
-            labelVehicles.Height = 34;
-            labelVehicles.Width = 134;
-            labelVehicles.FontSize = 18;
-            labelVehicles.Content = "Vehicles";
-            canvasVehicles2D.Children.Add(labelVehicles);
-            Canvas.SetLeft(labelVehicles, 91);
-            Canvas.SetTop(labelVehicles, 0);
 
-            buttonVehiclesLoad2D = new Button();
-            buttonVehiclesLoad2D.Width = 40;
-            buttonVehiclesLoad2D.Height = 27;
-            buttonVehiclesLoad2D.Content = "Load";
-            canvasVehicles2D.Children.Add(buttonVehiclesLoad2D);
-            Canvas.SetLeft(buttonVehiclesLoad2D, 50);
-            Canvas.SetTop(buttonVehiclesLoad2D, 4);
-            buttonVehiclesLoad2D.Click += new RoutedEventHandler(buttonVehiclesLoad2D_Click);
+            this.buttonGhostsLoad2D = new Button();
+            this.buttonGhostsLoad2D.Width = 40;
+            this.buttonGhostsLoad2D.Height = 27;
+            this.buttonGhostsLoad2D.Content = "Load";
+
+            this.canvasGhosts2D.Children.Add(this.buttonGhostsLoad2D);
+            Canvas.SetLeft(this.buttonGhostsLoad2D, 50);
+            Canvas.SetTop(this.buttonGhostsLoad2D, 4);
+
+            this.buttonGhostsLoad2D.Click += new RoutedEventHandler(buttonGhostsLoad2D_Click);
         }
+        #endregion
+        #region //PUMPKINS
 
-        public void CreateCanvasCMaterials2D(Canvas targetCanvas)
+        /// <summary>
+        /// Creates the pumpkins canvas 
+        /// </summary>
+        public void CreateCanvasPumpkins2D(Canvas targetCanvas)
         {
-            canvasCMaterials2D = new Canvas();
+            this.canvasPumpkins2D = new System.Windows.Controls.Canvas();
+            this.canvasPumpkins2D.ContextMenu = this.ctxMenuForCanvas;                                 //Must be set here - because it is generated at INIT top
+            this.canvasPumpkins2D.ContextMenuOpening += new ContextMenuEventHandler(ctxMenuForCanvas_ContextMenuOpening);      //Adding opening event, for disabling menu items based on conditions
+            this.canvasPumpkins2D.Width = 225;
+            this.canvasPumpkins2D.Height = 530;
+            targetCanvas.Children.Add(canvasPumpkins2D);
+            this.canvasPumpkins2D.Background = new SolidColorBrush(Colors.Lime);
+            Canvas.SetLeft(this.canvasPumpkins2D, 2);
+            Canvas.SetTop(this.canvasPumpkins2D, Canvas.GetTop(this.canvasGhosts2D) + this.canvasGhosts2D.Height + 1);
 
-            canvasCMaterials2D.ContextMenu = ctxMenuForCanvas;
-            canvasCMaterials2D.ContextMenuOpening += new ContextMenuEventHandler(ctxMenuForCanvas_ContextMenuOpening);
 
-            canvasCMaterials2D.Width = 225;
-            canvasCMaterials2D.Height = 260;
-            targetCanvas.Children.Add(canvasCMaterials2D);
-            canvasCMaterials2D.Background = new SolidColorBrush(Colors.Lime);
-            Canvas.SetLeft(canvasCMaterials2D, 2);
-            Canvas.SetTop(canvasCMaterials2D, Canvas.GetTop(canvasVehicles2D) + canvasVehicles2D.Height + 1);
+            //Label
+            Label label1 = new Label();
+            label1.Height = 34;
+            label1.Width = 134;
+            label1.FontSize = 18;
+            label1.Content = "Pumpkins";
+            this.canvasPumpkins2D.Children.Add(label1);
+            Canvas.SetLeft(label1, 91);
+            Canvas.SetTop(label1, 0);
 
-            Label labelCMaterials = new Label();
-            labelCMaterials.Height = 34;
-            labelCMaterials.Width = 134;
-            labelCMaterials.FontSize = 18;
-            labelCMaterials.Content = "Construction";
-            canvasCMaterials2D.Children.Add(labelCMaterials);
-            Canvas.SetLeft(labelCMaterials, 71);
-            Canvas.SetTop(labelCMaterials, 0);
 
-            buttonCMaterialsLoad2D = new Button();
-            buttonCMaterialsLoad2D.Width = 40;
-            buttonCMaterialsLoad2D.Height = 27;
-            buttonCMaterialsLoad2D.Content = "Load";
-            canvasCMaterials2D.Children.Add(buttonCMaterialsLoad2D);
-            Canvas.SetLeft(buttonCMaterialsLoad2D, 30);
-            Canvas.SetTop(buttonCMaterialsLoad2D, 4);
-            buttonCMaterialsLoad2D.Click += new RoutedEventHandler(buttonCMaterialsLoad2D_Click);
+            this.buttonPumpkinsLoad2D = new Button();
+            this.buttonPumpkinsLoad2D.Width = 40;
+            this.buttonPumpkinsLoad2D.Height = 27;
+            this.buttonPumpkinsLoad2D.Content = "Load";
+
+            this.canvasPumpkins2D.Children.Add(this.buttonPumpkinsLoad2D);
+            Canvas.SetLeft(this.buttonPumpkinsLoad2D, 50);
+            Canvas.SetTop(this.buttonPumpkinsLoad2D, 4);
+
+            this.buttonPumpkinsLoad2D.Click += new RoutedEventHandler(buttonPumpkinsLoad2D_Click);
         }
+        #endregion
 
-        public void CreateCanvasTools2D(Canvas targetCanvas)
+        #region //SMILIES
+
+        /// <summary>
+        /// Creates the smilies canvas 
+        /// </summary>
+        public void CreateCanvasSmilies2D(Canvas targetCanvas)
         {
-            canvasTools2D = new Canvas();
+            this.canvasSmilies2D = new System.Windows.Controls.Canvas();
+            this.canvasSmilies2D.ContextMenu = this.ctxMenuForCanvas;                                 //Must be set here - because it is generated at INIT top
+            this.canvasSmilies2D.ContextMenuOpening += new ContextMenuEventHandler(ctxMenuForCanvas_ContextMenuOpening);      //Adding opening event, for disabling menu items based on conditions
+            this.canvasSmilies2D.Width = 225;
+            this.canvasSmilies2D.Height = 590;
+            targetCanvas.Children.Add(canvasSmilies2D);
+            this.canvasSmilies2D.Background = new SolidColorBrush(Colors.Lime);
+            Canvas.SetLeft(this.canvasSmilies2D, 2);
+            Canvas.SetTop(this.canvasSmilies2D, Canvas.GetTop(this.canvasPumpkins2D) + this.canvasPumpkins2D.Height + 1);
 
-            canvasTools2D.ContextMenu = ctxMenuForCanvas;
-            canvasTools2D.ContextMenuOpening += new ContextMenuEventHandler(ctxMenuForCanvas_ContextMenuOpening);
 
-            canvasTools2D.Width = 225;
-            canvasTools2D.Height = 1910;
-            targetCanvas.Children.Add(canvasTools2D);
-            canvasTools2D.Background = new SolidColorBrush(Colors.Lime);
-            Canvas.SetLeft(canvasTools2D, 2);
-            Canvas.SetTop(canvasTools2D, Canvas.GetTop(canvasCMaterials2D) + canvasCMaterials2D.Height + 1);
+            //Label
+            Label label1 = new Label();
+            label1.Height = 34;
+            label1.Width = 134;
+            label1.FontSize = 18;
+            label1.Content = "Smilies";
+            this.canvasSmilies2D.Children.Add(label1);
+            Canvas.SetLeft(label1, 81);
+            Canvas.SetTop(label1, 0);
 
-            Label labelTools = new Label();
-            labelTools.Height = 34;
-            labelTools.Width = 134;
-            labelTools.FontSize = 18;
-            labelTools.Content = "Tools";
-            canvasTools2D.Children.Add(labelTools);
-            Canvas.SetLeft(labelTools, 91);
-            Canvas.SetTop(labelTools, 0);
+            this.buttonSmiliesLoad2D = new Button();
+            this.buttonSmiliesLoad2D.Width = 40;
+            this.buttonSmiliesLoad2D.Height = 27;
+            this.buttonSmiliesLoad2D.Content = "Load";
 
-            buttonToolsLoad2D = new Button();
-            buttonToolsLoad2D.Width = 40;
-            buttonToolsLoad2D.Height = 27;
-            buttonToolsLoad2D.Content = "Load";
-            canvasTools2D.Children.Add(buttonToolsLoad2D);
-            Canvas.SetLeft(buttonToolsLoad2D, 40);
-            Canvas.SetTop(buttonToolsLoad2D, 4);
-            buttonToolsLoad2D.Click += new RoutedEventHandler(buttonToolsLoad2D_Click);
+            this.canvasSmilies2D.Children.Add(this.buttonSmiliesLoad2D);
+            Canvas.SetLeft(this.buttonSmiliesLoad2D, 40);
+            Canvas.SetTop(this.buttonSmiliesLoad2D, 4);
+
+            this.buttonSmiliesLoad2D.Click += new RoutedEventHandler(buttonSmiliesLoad2D_Click);
         }
+        #endregion
 
-        public void CreateCanvasButtons2D(Canvas targetCanvas)
+        #region //STARS
+
+        /// <summary>
+        /// Creates the stars canvas 
+        /// </summary>
+        public void CreateCanvasStars2D(Canvas targetCanvas)
         {
-            canvasButtons2D = new Canvas();
+            this.canvasStars2D = new System.Windows.Controls.Canvas();
+            this.canvasStars2D.ContextMenu = this.ctxMenuForCanvas;                                 //Must be set here - because it is generated at INIT top
+            this.canvasStars2D.ContextMenuOpening += new ContextMenuEventHandler(ctxMenuForCanvas_ContextMenuOpening);      //Adding opening event, for disabling menu items based on conditions
+            this.canvasStars2D.Width = 225;
+            this.canvasStars2D.Height = 250;
+            targetCanvas.Children.Add(canvasStars2D);
+            this.canvasStars2D.Background = new SolidColorBrush(Colors.Lime);
+            Canvas.SetLeft(this.canvasStars2D, 2);
+            Canvas.SetTop(this.canvasStars2D, Canvas.GetTop(this.canvasSmilies2D) + this.canvasSmilies2D.Height + 1);
 
-            canvasButtons2D.ContextMenu = ctxMenuForCanvas;
-            canvasButtons2D.ContextMenuOpening += new ContextMenuEventHandler(ctxMenuForCanvas_ContextMenuOpening);
 
-            canvasButtons2D.Width = 225;
-            canvasButtons2D.Height = 150;
-            targetCanvas.Children.Add(canvasButtons2D);
-            canvasButtons2D.Background = new SolidColorBrush(Colors.Lime);
-            Canvas.SetLeft(canvasButtons2D, 2);
-            Canvas.SetTop(canvasButtons2D, Canvas.GetTop(canvasTools2D) + canvasTools2D.Height + 1);
+            //Label
+            Label label1 = new Label();
+            label1.Height = 34;
+            label1.Width = 134;
+            label1.FontSize = 18;
+            label1.Content = "Stars";
+            this.canvasStars2D.Children.Add(label1);
+            Canvas.SetLeft(label1, 91);
+            Canvas.SetTop(label1, 0);
 
-            Label labelButtons = new Label();
-            labelButtons.Height = 34;
-            labelButtons.Width = 134;
-            labelButtons.FontSize = 18;
-            labelButtons.Content = "Buttons";
-            canvasButtons2D.Children.Add(labelButtons);
-            Canvas.SetLeft(labelButtons, 91);
-            Canvas.SetTop(labelButtons, 0);
+            this.buttonStarsLoad2D = new Button();
+            this.buttonStarsLoad2D.Width = 40;
+            this.buttonStarsLoad2D.Height = 27;
+            this.buttonStarsLoad2D.Content = "Load";
 
-            buttonButtonsLoad2D = new Button();
-            buttonButtonsLoad2D.Width = 40;
-            buttonButtonsLoad2D.Height = 27;
-            buttonButtonsLoad2D.Content = "Load";
-            canvasButtons2D.Children.Add(buttonButtonsLoad2D);
-            Canvas.SetLeft(buttonButtonsLoad2D, 40);
-            Canvas.SetTop(buttonButtonsLoad2D, 4);
-            buttonButtonsLoad2D.Click += new RoutedEventHandler(buttonButtonsLoad2D_Click);
+            this.canvasStars2D.Children.Add(this.buttonStarsLoad2D);
+            Canvas.SetLeft(this.buttonStarsLoad2D, 50);
+            Canvas.SetTop(this.buttonStarsLoad2D, 4);
+
+            this.buttonStarsLoad2D.Click += new RoutedEventHandler(buttonStarsLoad2D_Click);
         }
-
-        public void CreateCanvasLadders2D(Canvas targetCanvas)
-        {
-            canvasLadders2D = new Canvas();
-
-            canvasLadders2D.ContextMenu = ctxMenuForCanvas;
-            canvasLadders2D.ContextMenuOpening += new ContextMenuEventHandler(ctxMenuForCanvas_ContextMenuOpening);
-
-            canvasLadders2D.Width = 225;
-            canvasLadders2D.Height = 540;
-            targetCanvas.Children.Add(canvasLadders2D);
-            canvasLadders2D.Background = new SolidColorBrush(Colors.Lime);
-            Canvas.SetLeft(canvasLadders2D, 2);
-            Canvas.SetTop(canvasLadders2D, Canvas.GetTop(canvasButtons2D) + canvasButtons2D.Height + 1);
-
-            Label labelLadders = new Label();
-            labelLadders.Height = 34;
-            labelLadders.Width = 134;
-            labelLadders.FontSize = 18;
-            labelLadders.Content = "Ladders";
-            canvasLadders2D.Children.Add(labelLadders);
-            Canvas.SetLeft(labelLadders, 91);
-            Canvas.SetTop(labelLadders, 0);
-
-            buttonLaddersLoad2D = new Button();
-            buttonLaddersLoad2D.Width = 40;
-            buttonLaddersLoad2D.Height = 27;
-            buttonLaddersLoad2D.Content = "Load";
-            canvasLadders2D.Children.Add(buttonLaddersLoad2D);
-            Canvas.SetLeft(buttonLaddersLoad2D, 40);
-            Canvas.SetTop(buttonLaddersLoad2D, 4);
-            buttonLaddersLoad2D.Click += new RoutedEventHandler(buttonLaddersLoad2D_Click);
-        }
-
-        public void CreateCanvasLandscape2D(Canvas targetCanvas)
-        {
-            canvasLandscape2D = new Canvas();
-
-            canvasLandscape2D.ContextMenu = ctxMenuForCanvas;
-            canvasLandscape2D.ContextMenuOpening += new ContextMenuEventHandler(ctxMenuForCanvas_ContextMenuOpening);
-
-            canvasLandscape2D.Width = 225;
-            canvasLandscape2D.Height = 6030;
-            targetCanvas.Children.Add(canvasLandscape2D);
-            canvasLandscape2D.Background = new SolidColorBrush(Colors.Lime);
-            Canvas.SetLeft(canvasLandscape2D, 2);
-            Canvas.SetTop(canvasLandscape2D, Canvas.GetTop(canvasLadders2D) + canvasLadders2D.Height + 1);
-
-            Label labelLandscape = new Label();
-            labelLandscape.Height = 34;
-            labelLandscape.Width = 134;
-            labelLandscape.FontSize = 18;
-            labelLandscape.Content = "Landscape";
-            canvasLandscape2D.Children.Add(labelLandscape);
-            Canvas.SetLeft(labelLandscape, 91);
-            Canvas.SetTop(labelLandscape, 0);
-
-            buttonLandscapeLoad2D = new Button();
-            buttonLandscapeLoad2D.Width = 40;
-            buttonLandscapeLoad2D.Height = 27;
-            buttonLandscapeLoad2D.Content = "Load";
-            canvasLandscape2D.Children.Add(buttonLandscapeLoad2D);
-            Canvas.SetLeft(buttonLandscapeLoad2D, 40);
-            Canvas.SetTop(buttonLandscapeLoad2D, 4);
-            buttonLandscapeLoad2D.Click += new RoutedEventHandler(buttonLandscapeLoad2D_Click);
-        }
-
-        public void CreateCanvasSnowLandscape2D(Canvas targetCanvas)
-        {
-            canvasSnowLandscape2D = new Canvas();
-
-            canvasSnowLandscape2D.ContextMenu = ctxMenuForCanvas;
-            canvasSnowLandscape2D.ContextMenuOpening += new ContextMenuEventHandler(ctxMenuForCanvas_ContextMenuOpening);
-
-            canvasSnowLandscape2D.Width = 225;
-            canvasSnowLandscape2D.Height = 810;
-            targetCanvas.Children.Add(canvasSnowLandscape2D);
-            canvasSnowLandscape2D.Background = new SolidColorBrush(Colors.Lime);
-            Canvas.SetLeft(canvasSnowLandscape2D, 2);
-            Canvas.SetTop(canvasSnowLandscape2D, Canvas.GetTop(canvasLandscape2D) + canvasLandscape2D.Height + 1);
-
-            Label labelSnowLandscape = new Label();
-            labelSnowLandscape.Height = 34;
-            labelSnowLandscape.Width = 144;
-            labelSnowLandscape.FontSize = 18;
-            labelSnowLandscape.Content = "Snow Landscape";
-            canvasSnowLandscape2D.Children.Add(labelSnowLandscape);
-            Canvas.SetLeft(labelSnowLandscape, 61);
-            Canvas.SetTop(labelSnowLandscape, 0);
-
-            buttonSnowLandscapeLoad2D = new Button();
-            buttonSnowLandscapeLoad2D.Width = 40;
-            buttonSnowLandscapeLoad2D.Height = 27;
-            buttonSnowLandscapeLoad2D.Content = "Load";
-            canvasSnowLandscape2D.Children.Add(buttonSnowLandscapeLoad2D);
-            Canvas.SetLeft(buttonSnowLandscapeLoad2D, 20);
-            Canvas.SetTop(buttonSnowLandscapeLoad2D, 4);
-            buttonSnowLandscapeLoad2D.Click += new RoutedEventHandler(buttonSnowLandscapeLoad2D_Click);
-        }
-
+        #endregion
     }
 }
