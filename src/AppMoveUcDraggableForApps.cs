@@ -270,12 +270,12 @@ namespace ChristmasScratchpadStory
             angleForCircleMovement = angleForCircleMovement % (2 * Math.PI);
 
             System.Drawing.Point currentCircleMiddlePoint = new System.Drawing.Point(circleX, circleY);
-            System.Drawing.Point pointToCheck = new System.Drawing.Point(0, 0);
-            pointToCheck.Y = currentCircleMiddlePoint.Y + (int)(Math.Round(circleRadius * Math.Sin(angleForCircleMovement)));
-            pointToCheck.X = currentCircleMiddlePoint.X + (int)(Math.Round(circleRadius * Math.Cos(angleForCircleMovement)));
+            System.Drawing.Point pointOnCircle = new System.Drawing.Point(0, 0);
+            pointOnCircle.Y = currentCircleMiddlePoint.Y + (int)(Math.Round(circleRadius * Math.Sin(angleForCircleMovement)));
+            pointOnCircle.X = currentCircleMiddlePoint.X + (int)(Math.Round(circleRadius * Math.Cos(angleForCircleMovement)));
 
-            Canvas.SetLeft(controlToMove, (double)pointToCheck.X);
-            Canvas.SetTop(controlToMove, (double)pointToCheck.Y);
+            Canvas.SetLeft(controlToMove, (double)pointOnCircle.X);
+            Canvas.SetTop(controlToMove, (double)pointOnCircle.Y);
 
             UpdateCoordinatesImageControlPosition(draggableToMove);
         }
@@ -325,8 +325,7 @@ namespace ChristmasScratchpadStory
                 controlToMove.Width = nextSize.Width;
                 controlToMove.Height = nextSize.Height;
 
-                Double nextAngle = (Double)currentPointSizeAngle.Property3;
-                controlToMove.Angle = nextAngle;
+                controlToMove.Angle = (Double)currentPointSizeAngle.Property3;
                 controlToMove.UpdateRotateTransform();
                 controlToMove.UpdateImageRotationBasedOnAngle();
             }

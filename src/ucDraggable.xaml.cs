@@ -1855,7 +1855,7 @@ namespace ChristmasScratchpadStory {
             set { moveUcDraggable = value; }
         }
 
-        private void MoveImageThread(Object draggableToMove) {
+        private void MoveImageThread(Object moveSettings) {
 
             if (!AppPrimaryCurrentContext.GetInstance().PrimaryBType.ToUpper().Equals("PROFESSIONAL") &&
                     (RecordedPoints != null)) {
@@ -1877,19 +1877,19 @@ namespace ChristmasScratchpadStory {
             moveUcDraggable = new AppMoveUcDraggable();
             moveUcDraggable.DraggableToMove = this;
             moveUcDraggable.Delay = this.delayInThread;
-            moveUcDraggable.MoveMethod = (String)((AppGeneralObject)draggableToMove).Property1;
-            moveUcDraggable.GeneralDirection = (String)((AppGeneralObject)draggableToMove).Property2;
+            moveUcDraggable.MoveMethod = (String)((AppGeneralObject)moveSettings).Property1;
+            moveUcDraggable.GeneralDirection = (String)((AppGeneralObject)moveSettings).Property2;
 
             if (moveUcDraggable.MoveMethod.Equals("circle")) {
                 try {
-                    moveUcDraggable.AngleForCircleMovement = Convert.ToInt32(((AppGeneralObject)draggableToMove).Property3);
+                    moveUcDraggable.AngleForCircleMovement = Convert.ToInt32(((AppGeneralObject)moveSettings).Property3);
                 } catch {
                     moveUcDraggable.AngleForCircleMovement = 0;
                 }
             }
 
             if (moveUcDraggable.MoveMethod.Equals("updownstay")) {
-                moveUcDraggable.UpDownIndexDirection = (String)((AppGeneralObject)draggableToMove).Property2;
+                moveUcDraggable.UpDownIndexDirection = (String)((AppGeneralObject)moveSettings).Property2;
             }
 
             moveUcDraggable.ParentWindowWidth = this.parentWindowWidth;

@@ -99,8 +99,8 @@ namespace ChristmasScratchpadStory
         /// <summary>
         /// Move the image using a thread
         /// </summary>
-        /// <param name="draggableToMove"></param>
-        private void MoveImageThread(Object draggableToMove)
+        /// <param name="moveSettings"></param>
+        private void MoveImageThread(Object moveSettings)
         {
             if (AppPrimaryCurrentContext.GetInstance().PrimaryBType.ToUpper().Equals("PROFESSIONAL") == false)
             {
@@ -130,14 +130,14 @@ namespace ChristmasScratchpadStory
             moveUcDraggable = new AppMoveUcDraggableForApps();
             moveUcDraggable.DraggableToMove = this;
             moveUcDraggable.Delay = delayInThread;
-            moveUcDraggable.MoveMethod = (string)((AppGeneralObject)draggableToMove).Property1;
-            moveUcDraggable.GeneralDirection = (string)((AppGeneralObject)draggableToMove).Property2;
+            moveUcDraggable.MoveMethod = (string)((AppGeneralObject)moveSettings).Property1;
+            moveUcDraggable.GeneralDirection = (string)((AppGeneralObject)moveSettings).Property2;
 
             if (moveUcDraggable.MoveMethod.Equals("circle"))
             {
                 try
                 {
-                    moveUcDraggable.AngleForCircleMovement = Convert.ToInt32(((AppGeneralObject)draggableToMove).Property3);
+                    moveUcDraggable.AngleForCircleMovement = Convert.ToInt32(((AppGeneralObject)moveSettings).Property3);
                 }
                 catch
                 {
@@ -147,7 +147,7 @@ namespace ChristmasScratchpadStory
 
             if (moveUcDraggable.MoveMethod.Equals("updownstay"))
             {
-                moveUcDraggable.UpDownIndexDirection = (string)((AppGeneralObject)draggableToMove).Property2;
+                moveUcDraggable.UpDownIndexDirection = (string)((AppGeneralObject)moveSettings).Property2;
             }
 
             moveUcDraggable.ParentWindowWidth = parentWindowWidth;
