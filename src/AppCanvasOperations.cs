@@ -108,8 +108,7 @@ namespace ChristmasScratchpadStory
 
             foreach (var info in values)
             {
-                var name = info.Name;
-                System.Windows.Media.SolidColorBrush colsolid = bc.ConvertFromString(name) as System.Windows.Media.SolidColorBrush;
+                System.Windows.Media.SolidColorBrush colsolid = bc.ConvertFromString(info.Name) as System.Windows.Media.SolidColorBrush;
                 colors.Add(colsolid.Color);
             }
 

@@ -386,8 +386,7 @@ namespace ChristmasScratchpadStory
                 System.Windows.Size newControlSize=(System.Windows.Size)agoObject.Property2;
                 controlToMove.Width = newControlSize.Width;
                 controlToMove.Height = newControlSize.Height;
-                double newControlAngle = (Double)agoObject.Property3;
-                controlToMove.Angle = newControlAngle;               
+                controlToMove.Angle = (Double)agoObject.Property3;
                 //update the rotate transform with the new angle!
                 controlToMove.UpdateRotateTransform();
                 controlToMove.UpdateImageRotationBasedOnAngle();

@@ -332,10 +332,8 @@ namespace ChristmasScratchpadStory {
                     storedPath.RecordedSizePoints.Add(new System.Windows.Size(oneSize.Width, oneSize.Height));
                 }
                 
-                double anglePoint;
                 foreach (double oneAngle in mainWindow.LastUcClicked.RecordedAnglePoints) {
-                    anglePoint = (double)oneAngle;
-                    storedPath.RecordedAnglePoints.Add(anglePoint);
+                    storedPath.RecordedAnglePoints.Add(oneAngle);
                 }
 
                 storedPath.Delay = mainWindow.LastUcClicked.DelayInThread;
@@ -383,10 +381,8 @@ namespace ChristmasScratchpadStory {
                     mainWindow.LastUcClicked.RecordedSizePoints.Add(new System.Windows.Size(oneSize.Width, oneSize.Height));
                 }
 
-                double anglePoint;
                 foreach (double oneAngle in storedPath.RecordedAnglePoints) {
-                    anglePoint = (double)oneAngle;
-                    mainWindow.LastUcClicked.RecordedAnglePoints.Add(anglePoint);
+                    mainWindow.LastUcClicked.RecordedAnglePoints.Add(oneAngle);
                 }
             } catch (Exception exc) {
                 error = new AppError(AppDefs.ERROR_GUI_COULD_NOT_APPLY_STORED_PATH_TO_CURRENT_IMAGE, AppDefs.ERROR_GUI_COULD_NOT_APPLY_STORED_PATH_TO_CURRENT_IMAGE_DETAILS,
