@@ -179,12 +179,11 @@ namespace ChristmasScratchpadStory
             }
 
             rtb.Render(dv);
-            var crop = new PngBitmapEncoder();
-            crop.Frames.Add(BitmapFrame.Create(rtb));
+            var encoder = new PngBitmapEncoder();
+            encoder.Frames.Add(BitmapFrame.Create(rtb));
             MemoryStream stream = new MemoryStream();
-            crop.Save(stream);
-            Bitmap finalbmp = (Bitmap)System.Drawing.Image.FromStream(stream);
-            return finalbmp;
+            encoder.Save(stream);
+            return (Bitmap)System.Drawing.Image.FromStream(stream);
         }
 
         
@@ -413,8 +412,7 @@ namespace ChristmasScratchpadStory
 
             // Convert byte[] to Image
             ms.Write(imageBytes, 0, imageBytes.Length);
-            System.Drawing.Image image = System.Drawing.Image.FromStream(ms, false);
-            return (Bitmap)image;
+            return (Bitmap)System.Drawing.Image.FromStream(ms, false);
         }
 
         public Bitmap GetBitmapFromImageSource(System.Windows.Media.ImageSource imageSource)
@@ -543,8 +541,8 @@ namespace ChristmasScratchpadStory
             {
                 yield return new System.Windows.Point()
                     {
-                        X = (double)(steep ? y : x),
-                        Y = (double)(steep ? x : y)
+                        X = steep ? y : x,
+                        Y = steep ? x : y
                     };
 
                 error -= dy;

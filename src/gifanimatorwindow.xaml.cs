@@ -922,7 +922,7 @@ namespace ChristmasScratchpadStory
                     return;
                 }
 
-                mainWindow.MoveLowerLeftGIFCorner(newWidth, newHeight);
+                mainWindow.MoveBottomRightGIFCorner(newWidth, newHeight);
                 this.gifWidth = newWidth;
                 this.gifHeight = newHeight;
             }
