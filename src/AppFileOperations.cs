@@ -396,7 +396,7 @@ namespace ChristmasScratchpadStory
             bool bDoesExist = false;
             foreach(string aFileName in _fileNames)
             {
-                if(aFileName.ToUpper().Equals(urlToCheck.ToString().ToUpper())){
+                if(aFileName.ToUpper().Equals(urlToCheck.ToUpper())){
                     bDoesExist=true;
                     break;
                 }

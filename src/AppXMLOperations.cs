@@ -144,23 +144,23 @@ namespace ChristmasScratchpadStory
                                             element3.AppendChild(node2);
 
                                             node2 = doc.CreateElement(String.Empty, "CURRENT_SCALE_DOUBLE", String.Empty);
-                                            node2.InnerText = System.Convert.ToDouble(dr.CurrentScale).ToString();
+                                            node2.InnerText = dr.CurrentScale.ToString();
                                             element3.AppendChild(node2);
 
                                             node2 = doc.CreateElement(String.Empty, "CAN_BE_RESIZED", String.Empty);
-                                            node2.InnerText = System.Convert.ToBoolean(dr.CanBeResized).ToString();
+                                            node2.InnerText = dr.CanBeResized.ToString();
                                             element3.AppendChild(node2);
 
                                             node2 = doc.CreateElement(String.Empty, "CAN_BE_ROTATED", String.Empty);
-                                            node2.InnerText = System.Convert.ToBoolean(dr.CanBeRotated).ToString();
+                                            node2.InnerText = dr.CanBeRotated.ToString();
                                             element3.AppendChild(node2);
 
                                             node2 = doc.CreateElement(String.Empty, "CAN_BE_DRAGGED", String.Empty);
-                                            node2.InnerText = System.Convert.ToBoolean(dr.CanBeDragged).ToString();
+                                            node2.InnerText = dr.CanBeDragged.ToString();
                                             element3.AppendChild(node2);
 
                                             node2 = doc.CreateElement(String.Empty, "CAN_BE_DELETED_FROM_KEY", String.Empty);
-                                            node2.InnerText = System.Convert.ToBoolean(dr.CanBeDeletedFromKey).ToString();
+                                            node2.InnerText = dr.CanBeDeletedFromKey.ToString();
                                             element3.AppendChild(node2);
 
                                             node2 = doc.CreateElement(String.Empty, "TOOL_TIP_TEXT", String.Empty);
@@ -177,7 +177,7 @@ namespace ChristmasScratchpadStory
 
                                             // path index
                                             node2 = doc.CreateElement(String.Empty, "PATH_CURRENT_INDEX", String.Empty);
-                                            node2.InnerText = System.Convert.ToInt32(dr.RecordedPointsIndex).ToString();
+                                            node2.InnerText = dr.RecordedPointsIndex.ToString();
                                             element3.AppendChild(node2);
 
                                             element4 = doc.CreateElement(String.Empty, "PATHS", String.Empty);
@@ -709,7 +709,7 @@ namespace ChristmasScratchpadStory
                                 {
                                     try
                                     {
-                                        draggableControl.GeneralID = Node26.InnerText.ToString();
+                                        draggableControl.GeneralID = Node26.InnerText;
                                     }
                                     catch
                                     {
@@ -738,8 +738,7 @@ namespace ChristmasScratchpadStory
                                         try
                                         {
 
-                                            string imageAsString = Node115.InnerText;
-                                            System.Drawing.Bitmap bitmap = AppTools.Base64ToImage(imageAsString);
+                                            System.Drawing.Bitmap bitmap = AppTools.Base64ToImage(Node115.InnerText);
 
                                             draggableControl.image1.Source = tools.GetBitmapImageFromBitmap(bitmap);
                                             bitmap.Dispose();
@@ -1227,8 +1226,7 @@ namespace ChristmasScratchpadStory
                                 {
                                     try
                                     {
-                                        int SavedOpacity = Convert.ToInt32(Node251.InnerText);
-                                        draggableControl.SavedOpacity = SavedOpacity;
+                                        draggableControl.SavedOpacity = Convert.ToInt32(Node251.InnerText);
                                         draggableControl.ApplySavedOpacity();
                                     }
                                     catch
@@ -1888,8 +1886,7 @@ namespace ChristmasScratchpadStory
                     XmlNode Node1 = doc.SelectSingleNode("USER_PATH/SAVED_AT");
                     if (Node1 != null && Node1.InnerText != null)
                     {
-                        String s = Node1.InnerText;
-                        userPath.SavedAt = s;
+                        userPath.SavedAt = Node1.InnerText;
                     }
 
                     XmlNode Node2 = doc.SelectSingleNode("USER_PATH/NAME");

@@ -33,7 +33,7 @@ namespace ChristmasScratchpadStory
             _bIsOKOrCancel = false;
 
             BitmapImage bi3 = new BitmapImage();
-            if (_appMessageParam.PictureType == 1)
+            if (_appMessageParam.PictureType == AppPrimaryDefs.ERROR_TYPE_INFO)
             {
                 // BitmapImage.UriSource must be in a BeginInit/EndInit block.
                 bi3.BeginInit();
@@ -42,7 +42,7 @@ namespace ChristmasScratchpadStory
 
                 pictureBox.Source = bi3;
             }
-            else if (_appMessageParam.PictureType == 2)
+            else if (_appMessageParam.PictureType == AppPrimaryDefs.ERROR_TYPE_WARNING)
             {
                 // BitmapImage.UriSource must be in a BeginInit/EndInit block.
                 bi3.BeginInit();
@@ -51,7 +51,7 @@ namespace ChristmasScratchpadStory
 
                 pictureBox.Source = bi3;
             }
-            else if (_appMessageParam.PictureType == 3)
+            else if (_appMessageParam.PictureType == AppPrimaryDefs.ERROR_TYPE_ERROR)
             {
                 // BitmapImage.UriSource must be in a BeginInit/EndInit block.
                 bi3.BeginInit();
@@ -60,7 +60,7 @@ namespace ChristmasScratchpadStory
 
                 pictureBox.Source = bi3;
             }
-            else if (_appMessageParam.PictureType == 4)
+            else if (_appMessageParam.PictureType == AppPrimaryDefs.ERROR_TYPE_QUESTION)
             {
                 // BitmapImage.UriSource must be in a BeginInit/EndInit block.
                 bi3.BeginInit();
