@@ -197,18 +197,18 @@ namespace ChristmasScratchpadStory
                             {
                                 cardNumberOfBeingDragged = 1;
                             }
-                            rectForLookingThrough.Location = this.PointToScreen(new Point(0, 0));
-                            rectForLookingThrough.Height = this.ActualHeight;
-                            rectForLookingThrough.Width = this.ActualWidth;
+                            rectOfDraggableBeingDragged.Location = this.PointToScreen(new Point(0, 0));
+                            rectOfDraggableBeingDragged.Height = this.ActualHeight;
+                            rectOfDraggableBeingDragged.Width = this.ActualWidth;
                             foreach (ucDraggableForApps draggable in AppCurrentContext.GetInstance().NormalImageQueue)
                             {
                                 if(draggable.isCard && !draggable.isCopyControl)
                                 if (draggable != null && !draggable.Equals(this))
                                 {
-                                    rectOfDraggableBeingDragged.Location = draggable.PointToScreen(new Point(0, 0));
-                                    rectOfDraggableBeingDragged.Height = draggable.ActualHeight;
-                                    rectOfDraggableBeingDragged.Width = draggable.ActualWidth;
-                                    if (rectOfDraggableBeingDragged.IntersectsWith(rectForLookingThrough))
+                                    rectForLookingThrough.Location = draggable.PointToScreen(new Point(0, 0));
+                                    rectForLookingThrough.Height = draggable.ActualHeight;
+                                    rectForLookingThrough.Width = draggable.ActualWidth;
+                                    if (rectForLookingThrough.IntersectsWith(rectOfDraggableBeingDragged))
                                     {
                                         AppCardFromDeck appCardFromDeckBackGroundCard = (AppCardFromDeck)draggable.Tag;
                                         int intValueOfBackgroundCard = appCardFromDeckBackGroundCard.CardNumber;
@@ -245,10 +245,10 @@ namespace ChristmasScratchpadStory
                                 if(draggable.isCard && !draggable.isCopyControl)
                                 if (draggable != null && !draggable.Equals(this))
                                 {
-                                    rectOfDraggableBeingDragged.Location = draggable.PointToScreen(new Point(0, 0));
-                                    rectOfDraggableBeingDragged.Height = draggable.ActualHeight;
-                                    rectOfDraggableBeingDragged.Width = draggable.ActualWidth;
-                                    if (rectOfDraggableBeingDragged.IntersectsWith(rectForLookingThrough))
+                                    rectForLookingThrough.Location = draggable.PointToScreen(new Point(0, 0));
+                                    rectForLookingThrough.Height = draggable.ActualHeight;
+                                    rectForLookingThrough.Width = draggable.ActualWidth;
+                                    if (rectForLookingThrough.IntersectsWith(rectOfDraggableBeingDragged))
                                     {
                                         AppCardFromDeck appCardFromDeckBackGroundCard = (AppCardFromDeck)draggable.Tag;
                                         int intValueOfBackgroundCard = appCardFromDeckBackGroundCard.CardNumber;
@@ -573,8 +573,8 @@ namespace ChristmasScratchpadStory
 
                             if (draggableForChecking != null)
                             {
-                                int numberOnDraggableForChecking = parentForm.GetCardNumber(this);
-                                int numberOnDraggableSelected = parentForm.GetCardNumber(draggableForChecking);
+                                int numberOnDraggableSelected = parentForm.GetCardNumber(this);
+                                int numberOnDraggableForChecking = parentForm.GetCardNumber(draggableForChecking);
 
 
                                 bool IsAlreadyPut = false;

@@ -378,10 +378,10 @@ namespace ChristmasScratchpadStory
 
                     if (!(filePathMyImage.Equals(string.Empty)) && File.Exists(filePathMyImage))
                     {
-                        string tmpDller = AppCurrentContext.GetInstance().MyTmpCopiedImagesDirectory;
+                        string tmpCopiedImagesDirectory = AppCurrentContext.GetInstance().MyTmpCopiedImagesDirectory;
                         string oldFileName = System.IO.Path.GetFileName(filePathMyImage);
                         oldFileName = Guid.NewGuid().ToString() + oldFileName;
-                        string filePath = System.IO.Path.Combine(tmpDller, oldFileName);
+                        string filePath = System.IO.Path.Combine(tmpCopiedImagesDirectory, oldFileName);
 
                         try
                         {
