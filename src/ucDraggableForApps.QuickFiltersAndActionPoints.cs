@@ -302,7 +302,7 @@ namespace ChristmasScratchpadStory
             {
                 if (parentForm != null)
                 {
-                    BitmapImage actualfilteredImage = (BitmapImage)bitmapOps.GetBitmapImageFromBitmapSource(
+                    BitmapImage actualfilteredImage = bitmapOps.GetBitmapImageFromBitmapSource(
                         bitmapOps.GetBitmapSourceBitmapFromVisual(this));
                     ucDraggableForApps ucDraggableCopy;
                     ucDraggableCopy = new ucDraggableForApps(canvasFromForm_WhereToAddThis);
@@ -548,8 +548,7 @@ namespace ChristmasScratchpadStory
                     }
                     foreach (double angle in ucDraggableToAdd.RecordedAnglePoints)
                     {
-                        double ang = angle;
-                        ucDraggableCopy.RecordedAnglePoints.Add(ang);
+                        ucDraggableCopy.RecordedAnglePoints.Add(angle);
                     }
                 }
 
@@ -740,13 +739,11 @@ namespace ChristmasScratchpadStory
 
                             if (tempUc.image1.Source != null && tempUc.image1.Source is BitmapImage)
                             {
-                                BitmapImage bitsrc = ((BitmapImage)tempUc.image1.Source);
-                                bitmapOps.DisposeBitmapImage(bitsrc);
+                                bitmapOps.DisposeBitmapImage((BitmapImage)tempUc.image1.Source);
                             }
                             if (tempUc.CopyOfImageSource != null && tempUc.CopyOfImageSource is BitmapImage)
                             {
-                                BitmapImage bitsrc = ((BitmapImage)tempUc.CopyOfImageSource);
-                                bitmapOps.DisposeBitmapImage(bitsrc);
+                                bitmapOps.DisposeBitmapImage((BitmapImage)tempUc.CopyOfImageSource);
                             }
                         }
                     }
