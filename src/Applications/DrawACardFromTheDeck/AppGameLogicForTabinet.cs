@@ -327,22 +327,22 @@ namespace ChristmasScratchpadStory.Applications.DrawACardFromTheDeck
                 computerCountedUpCards = computerCountedUpCards + this.computerCountedTables;
                 if (userCountedUpCards > computerCountedUpCards)
                 {
-                    string when1Str = AppDefs.ERROR_GUI_YOU_WIN_DETAILS + AppDefs.NEWLINE + "You got " + userCountedUpCards + " points while the computer got " + computerCountedUpCards + " points.";
-                    error = new AppError(AppDefs.ERROR_GUI_YOU_WIN,AppPrimaryDefs.ERROR_TYPE_INFO , when1Str, when1Str, when1Str);
+                    string userWinsMessage = AppDefs.ERROR_GUI_YOU_WIN_DETAILS + AppDefs.NEWLINE + "You got " + userCountedUpCards + " points while the computer got " + computerCountedUpCards + " points.";
+                    error = new AppError(AppDefs.ERROR_GUI_YOU_WIN,AppPrimaryDefs.ERROR_TYPE_INFO , userWinsMessage, userWinsMessage, userWinsMessage);
                     error.HandleError(true, false);
                 }
                 else
                 if (userCountedUpCards < computerCountedUpCards)
                 {
-                    string when2Str = AppDefs.ERROR_GUI_COMPUTER_WINS_DETAILS + AppDefs.NEWLINE + " You got " + userCountedUpCards + " points while the computer got " + computerCountedUpCards + " points.";
-                    error = new AppError(AppDefs.ERROR_GUI_COMPUTER_WINS, AppPrimaryDefs.ERROR_TYPE_INFO, when2Str, when2Str, when2Str);
+                    string computerWinsMessage = AppDefs.ERROR_GUI_COMPUTER_WINS_DETAILS + AppDefs.NEWLINE + " You got " + userCountedUpCards + " points while the computer got " + computerCountedUpCards + " points.";
+                    error = new AppError(AppDefs.ERROR_GUI_COMPUTER_WINS, AppPrimaryDefs.ERROR_TYPE_INFO, computerWinsMessage, computerWinsMessage, computerWinsMessage);
                     error.HandleError(true, false);
                 }
                 else
                 if (userCountedUpCards == computerCountedUpCards)
                 {
-                    string when3Str = AppDefs.ERROR_GUI_THE_GAME_ENDED_IN_A_DRAW_DETAILS + AppDefs.NEWLINE + "You got " + userCountedUpCards + " points and the computer got " + computerCountedUpCards + " points.";
-                    error = new AppError(AppDefs.ERROR_GUI_THE_GAME_ENDED_IN_A_DRAW, AppPrimaryDefs.ERROR_TYPE_INFO, when3Str,when3Str, when3Str);
+                    string drawMessage = AppDefs.ERROR_GUI_THE_GAME_ENDED_IN_A_DRAW_DETAILS + AppDefs.NEWLINE + "You got " + userCountedUpCards + " points and the computer got " + computerCountedUpCards + " points.";
+                    error = new AppError(AppDefs.ERROR_GUI_THE_GAME_ENDED_IN_A_DRAW, AppPrimaryDefs.ERROR_TYPE_INFO, drawMessage,drawMessage, drawMessage);
                     error.HandleError(true, false);
                 }
 

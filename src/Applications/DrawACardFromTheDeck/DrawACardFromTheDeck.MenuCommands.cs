@@ -67,10 +67,10 @@ namespace ChristmasScratchpadStory.Applications.DrawACardFromTheDeck
         //=========================================================================
         private void btnSettings_Click(object sender, RoutedEventArgs e)
         {
-            DrawACardSettings jsf = new DrawACardSettings(this);
-            if (jsf.InitializeFormBasedOnCurrentContextVariables())
+            DrawACardSettings settingsWindow = new DrawACardSettings(this);
+            if (settingsWindow.InitializeFormBasedOnCurrentContextVariables())
             {
-                jsf.ShowDialog();
+                settingsWindow.ShowDialog();
             }
 
         }

@@ -197,7 +197,7 @@ namespace ChristmasScratchpadStory.Applications.DrawACardFromTheDeck
 
             this.Reshufle(AppDrawACardFromTheDeckCurrentContext.GetInstance().DecksOfCards[0]);
 
-            var resultListOfDraggablesTripeakSolitaireStwith2Decks = this.DrawCardsFromTheEntireDeck(AppDrawACardFromTheDeckCurrentContext.GetInstance().DecksOfCards[0]
+            var resultListOfDraggablesTripeakSolitaire = this.DrawCardsFromTheEntireDeck(AppDrawACardFromTheDeckCurrentContext.GetInstance().DecksOfCards[0]
                                            , scrollViewer1.HorizontalOffset + this.ActualWidth / 2 - 250
                                            , scrollViewer1.VerticalOffset + this.Height / 2  + 250
                                            , false
@@ -209,10 +209,10 @@ namespace ChristmasScratchpadStory.Applications.DrawACardFromTheDeck
                                            , 4
                                            , null);
 
-            gameLogicTriPeaksSolitaire.SetupCardsOnTheCanvas(resultListOfDraggablesTripeakSolitaireStwith2Decks);
+            gameLogicTriPeaksSolitaire.SetupCardsOnTheCanvas(resultListOfDraggablesTripeakSolitaire);
 
             //Select the last card as the showing card - play sequence 0
-            ucDraggableForApps ucDraggable0 = resultListOfDraggablesTripeakSolitaireStwith2Decks.Last();
+            ucDraggableForApps ucDraggable0 = resultListOfDraggablesTripeakSolitaire.Last();
             Canvas.SetLeft(ucDraggable0, scrollViewer1.HorizontalOffset + this.ActualWidth/2  + 60);
             ucDraggable0.FlipFaceBackForThisCard();
             Canvas.SetLeft(gameLogicTriPeaksSolitaire.RectangleShowingCard, Canvas.GetLeft(ucDraggable0));
@@ -224,10 +224,10 @@ namespace ChristmasScratchpadStory.Applications.DrawACardFromTheDeck
             gameLogicTriPeaksSolitaire.ShowingCard.IsEnabled = false;
 
             gameLogicTriPeaksSolitaire.PlaySequence.Add(ucDraggable0);
-            resultListOfDraggablesTripeakSolitaireStwith2Decks.Remove(ucDraggable0);
+            resultListOfDraggablesTripeakSolitaire.Remove(ucDraggable0);
 
             //Enable the next card on the deck
-            ucDraggableForApps ucDraggable1 = resultListOfDraggablesTripeakSolitaireStwith2Decks.Last();
+            ucDraggableForApps ucDraggable1 = resultListOfDraggablesTripeakSolitaire.Last();
             ucDraggable1.IsEnabled = true;
             ucDraggable1.CanBeDragged = false;
             
@@ -350,15 +350,15 @@ namespace ChristmasScratchpadStory.Applications.DrawACardFromTheDeck
             double yStart = cursorPositionOpenedY;
 
             //get copies of backgroundQueue and NormalImageQueue
-            object[] arrayOfNormalImages = new object[AppCurrentContext.GetInstance().BackgroundQueue.Count];
-            AppCurrentContext.GetInstance().BackgroundQueue.CopyTo(arrayOfNormalImages);
-            System.Collections.ArrayList tmpNormalImages = new System.Collections.ArrayList(arrayOfNormalImages);
+            object[] arrayOfBackgroundImages = new object[AppCurrentContext.GetInstance().BackgroundQueue.Count];
+            AppCurrentContext.GetInstance().BackgroundQueue.CopyTo(arrayOfBackgroundImages);
+            System.Collections.ArrayList tmpBackgroundImages = new System.Collections.ArrayList(arrayOfBackgroundImages);
 
             object[] arrayOfOtherImages = new object[AppCurrentContext.GetInstance().NormalImageQueue.Count];
             AppCurrentContext.GetInstance().NormalImageQueue.CopyTo(arrayOfOtherImages);
             System.Collections.ArrayList tmpOtherImages = new System.Collections.ArrayList(arrayOfOtherImages);
 
-            System.Collections.ArrayList listOfDraggables = tmpNormalImages;
+            System.Collections.ArrayList listOfDraggables = tmpBackgroundImages;
             listOfDraggables.AddRange(tmpOtherImages);
 
             if (listOfDraggables.Count > 0)
@@ -408,15 +408,15 @@ namespace ChristmasScratchpadStory.Applications.DrawACardFromTheDeck
          try
          {
             //get copies of backgroundQueue and NormalImageQueue
-            object[] arrayOfNormalImages = new object[AppCurrentContext.GetInstance().BackgroundQueue.Count];
-            AppCurrentContext.GetInstance().BackgroundQueue.CopyTo(arrayOfNormalImages);
-            System.Collections.ArrayList tmpNormalImages = new System.Collections.ArrayList(arrayOfNormalImages);
+            object[] arrayOfBackgroundImages = new object[AppCurrentContext.GetInstance().BackgroundQueue.Count];
+            AppCurrentContext.GetInstance().BackgroundQueue.CopyTo(arrayOfBackgroundImages);
+            System.Collections.ArrayList tmpBackgroundImages = new System.Collections.ArrayList(arrayOfBackgroundImages);
 
             object[] arrayOfOtherImages = new object[AppCurrentContext.GetInstance().NormalImageQueue.Count];
             AppCurrentContext.GetInstance().NormalImageQueue.CopyTo(arrayOfOtherImages);
             System.Collections.ArrayList tmpOtherImages = new System.Collections.ArrayList(arrayOfOtherImages);
 
-            System.Collections.ArrayList listOfDraggables = tmpNormalImages;
+            System.Collections.ArrayList listOfDraggables = tmpBackgroundImages;
             listOfDraggables.AddRange(tmpOtherImages);
 
             //arrange vertically

@@ -52,7 +52,7 @@ namespace ChristmasScratchpadStory.Applications.DrawACardFromTheDeck.Windows
         {
             try
             {
-                Size sizeCanvas = this.GetSizeBottomMostLeftMost();
+                Size sizeCanvas = this.GetSizeBottomMostRightMost();
 
                 if (sizeCanvas.Width <= 0 || sizeCanvas.Height <= 0)
                 {
@@ -121,7 +121,7 @@ namespace ChristmasScratchpadStory.Applications.DrawACardFromTheDeck.Windows
             }
         }
 
-        public Size GetSizeBottomMostLeftMost()
+        public Size GetSizeBottomMostRightMost()
         {
             double maxRight = -int.MaxValue;
             double maxBottom = -int.MaxValue;
