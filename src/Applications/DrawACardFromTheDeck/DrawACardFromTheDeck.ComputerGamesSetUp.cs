@@ -287,15 +287,15 @@ namespace ChristmasScratchpadStory.Applications.DrawACardFromTheDeck
             double locationXWhereToDrawNewCards = computerCanvas.Width - 140;
             foreach (ucDraggableForApps childControl in computerCanvas.Children)
             {
-                if (((ucDraggableForApps)childControl).IsCard && !((ucDraggableForApps)childControl).IsCopyControl)
+                if (childControl.IsCard && !childControl.IsCopyControl)
                 {
                     Canvas.SetLeft(childControl, locationXWhereToDrawNewCards);
-                    if (((ucDraggableForApps)childControl).CopyControl != null)
+                    if (childControl.CopyControl != null)
                     {
-                        Canvas.SetLeft(((ucDraggableForApps)childControl).CopyControl, locationXWhereToDrawNewCards);
+                        Canvas.SetLeft(childControl.CopyControl, locationXWhereToDrawNewCards);
                     }
                     locationXWhereToDrawNewCards = locationXWhereToDrawNewCards - 110;
-                    ((ucDraggableForApps)childControl).CallBehaveAsNormalImage_Click();
+                    childControl.CallBehaveAsNormalImage_Click();
                 }
             }
         }
@@ -308,7 +308,7 @@ namespace ChristmasScratchpadStory.Applications.DrawACardFromTheDeck
             {
                 if (control != null)
                 {
-                    childControl = (ucDraggableForApps)control;
+                    childControl = control;
                     if (childControl.IsCard && !childControl.IsCopyControl)
                     {
                         Canvas.SetLeft(childControl, locationXWhereToDrawNewCards);

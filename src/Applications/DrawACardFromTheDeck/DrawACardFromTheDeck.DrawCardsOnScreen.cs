@@ -197,8 +197,7 @@ namespace ChristmasScratchpadStory.Applications.DrawACardFromTheDeck
                         return null;
                     }
                     //Else randomly find one card
-                    int availableCardsFromAllDecksCount = availableCardsFromAllDecks.Count;
-                    this.tmpCardFromDeck = availableCardsFromAllDecks[randomSelector.Next(availableCardsFromAllDecksCount)];
+                    this.tmpCardFromDeck = availableCardsFromAllDecks[randomSelector.Next(availableCardsFromAllDecks.Count)];
 
                     //Assigns the card
                     newCardOnScreen.Tag = GetCopyOfCardFromDeck(this.tmpCardFromDeck);

@@ -479,8 +479,8 @@ namespace ChristmasScratchpadStory.Applications.DrawACardFromTheDeck
                         newY = scrollViewer1.VerticalOffset + canvas1.ActualHeight / 2 - ucDraggable.ActualHeight / 2 + offsetIntegerY;
                     }
 
-                    Canvas.SetLeft(ucDraggable, (double)newX);
-                    Canvas.SetTop(ucDraggable, (double)newY);
+                    Canvas.SetLeft(ucDraggable, newX);
+                    Canvas.SetTop(ucDraggable, newY);
 
                     ucDraggable.CreateCopyControlAfterLoadingProject();
                     ucDraggable.UpdateImageRotationBasedOnAngle();
@@ -676,8 +676,8 @@ namespace ChristmasScratchpadStory.Applications.DrawACardFromTheDeck
                     newY = scrollViewer1.VerticalOffset + canvas1.ActualHeight / 2 - ucDraggable.ActualHeight / 2 + offsetIntegerY;
                 }
 
-                Canvas.SetLeft(ucDraggable, (double)newX);
-                Canvas.SetTop(ucDraggable, (double)newY);
+                Canvas.SetLeft(ucDraggable, newX);
+                Canvas.SetTop(ucDraggable, newY);
 
                 ucDraggable.CreateCopyControlAfterLoadingProject();
                 ucDraggable.UpdateImageRotationBasedOnAngle();

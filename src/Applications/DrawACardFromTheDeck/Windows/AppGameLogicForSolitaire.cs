@@ -117,7 +117,7 @@ namespace ChristmasScratchpadStory.Applications.DrawACardFromTheDeck.Windows
                 }
             }
 
-            if (lucDraggableForApps.Count < 13)
+            if (lucDraggableForApps.Count < AppGameLogicForOrderingGame.NUMBER_OF_CARDS_IN_A_SUITE)
             {
                 return false;
             }

@@ -155,9 +155,7 @@ namespace ChristmasScratchpadStory.Applications.DrawACardFromTheDeck.Windows
 
         public BitmapSource GetImageForEntireMainCanvas(Canvas canvasToWorkOn)
         {
-            BitmapSource bitmapSource = this.bitmapOps.GetBitmapSourceBitmapFromVisual(canvasToWorkOn);
-
-            return bitmapSource;
+            return this.bitmapOps.GetBitmapSourceBitmapFromVisual(canvasToWorkOn);
         }
 
         public BitmapSource GetImageForEntireMainCanvas()
