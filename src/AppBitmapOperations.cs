@@ -184,8 +184,8 @@ namespace ChristmasScratchpadStory
 				}
 				else
 				{
-					BitmapSource bbb = GetBitmapSourceBitmapFromVisual(imageToSave);
-					originalImageBitmap = GetBitmapFromBitmapSource(bbb);
+					BitmapSource bitmapSource = GetBitmapSourceBitmapFromVisual(imageToSave);
+					originalImageBitmap = GetBitmapFromBitmapSource(bitmapSource);
 				}
 
 				if (originalImageBitmap != null)
@@ -240,8 +240,8 @@ namespace ChristmasScratchpadStory
                 }
                 else
                 {
-                    BitmapSource bbb = GetBitmapSourceBitmapFromVisual(imageToSave);
-                    originalImageBitmap = GetBitmapFromBitmapSource(bbb);
+                    BitmapSource bitmapSource = GetBitmapSourceBitmapFromVisual(imageToSave);
+                    originalImageBitmap = GetBitmapFromBitmapSource(bitmapSource);
                 }
 
                 if (originalImageBitmap != null)
@@ -286,13 +286,13 @@ namespace ChristmasScratchpadStory
 
         public static DrawingBitmap ConvertBitmapFromXBPPToYBPP(DrawingBitmap image, System.Drawing.Imaging.PixelFormat toPixelFormat)
         {
-            DrawingBitmap _wip = new DrawingBitmap(image.Width, image.Height, toPixelFormat);
-            DrawingGraphics g1 = DrawingGraphics.FromImage(_wip);
+            DrawingBitmap newImage = new DrawingBitmap(image.Width, image.Height, toPixelFormat);
+            DrawingGraphics g1 = DrawingGraphics.FromImage(newImage);
             g1.PageUnit = System.Drawing.GraphicsUnit.Pixel;
             g1.FillRectangle(System.Drawing.Brushes.White, new System.Drawing.Rectangle(0, 0, image.Width, image.Height));
             g1.DrawImage(image, new System.Drawing.Rectangle(0, 0, image.Width, image.Height));
             g1.Dispose();
-            return _wip;
+            return newImage;
         }
 
         public BitmapImage GetBitmapImageFromBitmapSource(BitmapSource bitmapSource)
@@ -335,8 +335,7 @@ namespace ChristmasScratchpadStory
 
         public MediaColor GetMediaColorFromSolidBrush(MediaSolidColorBrush brush)
         {
-            MediaColor originalColor = brush.Color;
-            return MediaColor.FromArgb(originalColor.A, brush.Color.R, brush.Color.G, brush.Color.B);
+            return MediaColor.FromArgb(brush.Color.A, brush.Color.R, brush.Color.G, brush.Color.B);
         }
 
         public DrawingBitmap BuildMeasurementBitmapForX(int width, int height, int offset)

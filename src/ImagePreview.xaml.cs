@@ -366,7 +366,7 @@ namespace ChristmasScratchpadStory
                     allWaterWaveFilters.Add(AppFilterDefinitions.WATER_WAVE.WATER_WAVE_9);
                     allWaterWaveFilters.Add(AppFilterDefinitions.WATER_WAVE.WATER_WAVE_10);
                     progress = progress + 2;
-                    foreach (var jitterFilter in allWaterWaveFilters)
+                    foreach (var waterWaveFilter in allWaterWaveFilters)
                     {
                         progress = progress + 2;
                         //break out of loop in case the user wants to cancel the operation from the progress bar window
@@ -374,16 +374,16 @@ namespace ChristmasScratchpadStory
                         {
                             break;
                         }
-                        BitmapImage newImage = filtersOps.FilterImage(jitterFilter,
+                        BitmapImage newImage = filtersOps.FilterImage(waterWaveFilter,
                             newSmallImageAsImageSource, null);
                         tools.DoEvents(MAX_NUMBER_OF_COMPONENTS_TO_PROCESS_TO_ALLOW_GUI_TO_BE_UPDATED);
                         imgCtlIndex++;
                         if (imgCtlIndex >= allImageControlsInImagePreviewWindowCanvas.Count)
                             break;
                         allImageControlsInImagePreviewWindowCanvas[imgCtlIndex].Source = newImage;
-                        allImageControlsInImagePreviewWindowCanvas[imgCtlIndex].Tag = jitterFilter;
+                        allImageControlsInImagePreviewWindowCanvas[imgCtlIndex].Tag = waterWaveFilter;
                         allImageControlsInImagePreviewWindowCanvas[imgCtlIndex].ToolTip = "Filtered with the "
-                        + jitterFilter.ToString() + " WATER WAVE filter."
+                        + waterWaveFilter.ToString() + " WATER WAVE filter."
                         + AppDefs.NEWLINE + "The number at the end (for example WATER_WAVE_2, WATER_WAVE_4)"
                         + AppDefs.NEWLINE + "specifies the number of waves.";
                         this.UpdateImageRotationBasedOnAngle(allImageControlsInImagePreviewWindowCanvas[imgCtlIndex]);
@@ -677,8 +677,7 @@ namespace ChristmasScratchpadStory
             {
                 for (int x = 0; x < bitmapData.Width; ++x)
                 {
-                    int bTemp = bytesPerPixel == 4 ? *(scan0 + 3) : 255;
-                    alphaPresence[x, y] = bTemp;
+                    alphaPresence[x, y] = bytesPerPixel == 4 ? *(scan0 + 3) : 255;
                     scan0 += bytesPerPixel;
                 }
                 scan0 += leftOverData;

@@ -413,7 +413,7 @@ namespace ChristmasScratchpadStory
                     if ((bitmapToBeCropped != null) &&
                         (bitmapToBeCropped is System.Windows.Media.Imaging.BitmapImage))
                     {
-                        bitmapOps.DisposeBitmapImage((System.Windows.Media.Imaging.BitmapImage)bitmapToBeCropped);
+                        bitmapOps.DisposeBitmapImage(bitmapToBeCropped);
                     }
                     else
                     {

@@ -64,7 +64,7 @@ namespace ChristmasScratchpadStory.ColorPaletteManager
                 //setup color chips
                 //50 for space
                 int panelLeftX = 10;
-                int panelRightY = 10;
+                int panelTopY = 10;
                 int countForChipsAdded = 0;
                 ucImageCrop newImgCrop;
                 foreach (AppColorPaletteChip chip in this.colorChips)
@@ -75,14 +75,14 @@ namespace ChristmasScratchpadStory.ColorPaletteManager
                     newImgCrop.Height = 50;
                     newImgCrop.image1.Source = new AppBitmapOperations().CreateImageWithThisColor(50, 50, Color.FromRgb(chip.Color.R, chip.Color.G, chip.Color.B));
                     Canvas.SetLeft(newImgCrop, panelLeftX);
-                    Canvas.SetTop(newImgCrop, panelRightY);
+                    Canvas.SetTop(newImgCrop, panelTopY);
 
                     panelLeftX += 52;
                     //check if we need to add on lower row
                     if (panelLeftX > (this.canvas2.Width - 50))
                     {
                         panelLeftX = 10;
-                        panelRightY += 50;
+                        panelTopY += 50;
                     }
 
                     this.canvas2.Children.Add(newImgCrop);
@@ -109,7 +109,7 @@ namespace ChristmasScratchpadStory.ColorPaletteManager
             if (angle > 360) { angle = 10; }
             if (angle < 0) { angle = 350; }
 
-            imageToRotate.RenderTransform = (Transform)new RotateTransform(angle, imageToRotate.Width / 2, imageToRotate.Height / 2);
+            imageToRotate.RenderTransform = new RotateTransform(angle, imageToRotate.Width / 2, imageToRotate.Height / 2);
         }
 
         public List<AppColorPaletteChip> ColorChips

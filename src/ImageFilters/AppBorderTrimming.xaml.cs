@@ -39,10 +39,10 @@ namespace ChristmasScratchpadStory.ImageFilters
         # region EVENTS
         void dialogColorPicker_SelectedColorChanged(object sender, RoutedPropertyChangedEventArgs<Color> e)
         {
-            selectedColor = System.Drawing.Color.FromArgb((int)(dialogColorPicker.SelectedColor.A),
-                                                          (int)(dialogColorPicker.SelectedColor.R),
-                                                          (int)(dialogColorPicker.SelectedColor.G),
-                                                          (int)(dialogColorPicker.SelectedColor.B));
+            selectedColor = System.Drawing.Color.FromArgb(dialogColorPicker.SelectedColor.A,
+                                                          dialogColorPicker.SelectedColor.R,
+                                                          dialogColorPicker.SelectedColor.G,
+                                                          dialogColorPicker.SelectedColor.B);
         }
         private void btnApply_Click(object sender, RoutedEventArgs e)
         {

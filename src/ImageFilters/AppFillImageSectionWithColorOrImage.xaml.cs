@@ -128,7 +128,7 @@ namespace ChristmasScratchpadStory.ImageFilters
                     var drawingVisual = new DrawingVisual();
                     using (DrawingContext drawingContext = drawingVisual.RenderOpen())
                     {
-                        drawingContext.DrawImage(imageSource as BitmapImage, new Rect(0, 0, imageSource.PixelWidth, imageSource.PixelHeight));
+                        drawingContext.DrawImage(imageSource, new Rect(0, 0, imageSource.PixelWidth, imageSource.PixelHeight));
 
                         drawingContext.PushTransform(new ScaleTransform(imageSource.PixelWidth / parentWindow.LastUcClicked.image1.ActualWidth, imageSource.PixelHeight / parentWindow.LastUcClicked.image1.ActualHeight));
 
@@ -196,7 +196,7 @@ namespace ChristmasScratchpadStory.ImageFilters
                     DrawingVisual drawingVisual = new DrawingVisual();
                     using (DrawingContext drawingContext = drawingVisual.RenderOpen())
                     {
-                        drawingContext.DrawImage(imageSource as BitmapImage, new Rect(0, 0, imageSource.PixelWidth, imageSource.PixelHeight));
+                        drawingContext.DrawImage(imageSource, new Rect(0, 0, imageSource.PixelWidth, imageSource.PixelHeight));
 
                         drawingContext.PushTransform(new ScaleTransform(imageSource.PixelWidth / parentWindow.LastUcClicked.image1.ActualWidth, imageSource.PixelHeight / parentWindow.LastUcClicked.image1.ActualHeight));
 

@@ -58,12 +58,12 @@ namespace ChristmasScratchpadStory.ImageFilters
                 if (parentWindow.LastUcClicked != null)
                 {
                     List<ucDraggable> allInvolvedDraggableControls = new List<ucDraggable>();
-                    bool includeCheckedControlsOnly = false;
+                    bool applyToAllOnCanvas = false;
                     if (chkApplyToAllOnCanvas.IsChecked.HasValue)
                     {
-                        includeCheckedControlsOnly = chkApplyToAllOnCanvas.IsChecked.Value;
+                        applyToAllOnCanvas = chkApplyToAllOnCanvas.IsChecked.Value;
                     }
-                    if (includeCheckedControlsOnly == false)
+                    if (applyToAllOnCanvas == false)
                     {
                         allInvolvedDraggableControls.Add(parentWindow.LastUcClicked);
                     }
