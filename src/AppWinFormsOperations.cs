@@ -97,9 +97,7 @@ namespace ChristmasScratchpadStory
                 return null;
             }
 
-            Image image = Clipboard.GetImage();                       
-
-            return image;
+            return Clipboard.GetImage();
         }
 
     }

@@ -24,8 +24,7 @@ namespace ChristmasScratchpadStory
                 int size = Marshal.SizeOf(typeof(T));
                 ptr = Marshal.AllocHGlobal(size);
                 Marshal.Copy(bytes, 0, ptr, size);
-                object obj = Marshal.PtrToStructure(ptr, typeof(T));
-                return (T)obj;
+                return (T)Marshal.PtrToStructure(ptr, typeof(T));
             }
             finally
             {

@@ -131,14 +131,14 @@ namespace ChristmasScratchpadStory
             {
                 if (this.SelectedTextBox != null)
                 {
-                    if ((System.Windows.PresentationSource.FromVisual(this.SelectedTextBox) as System.Windows.Interop.HwndSource) is System.Windows.Interop.HwndSource source && !source.IsDisposed)
+                    if (System.Windows.PresentationSource.FromVisual(this.SelectedTextBox) is System.Windows.Interop.HwndSource source && !source.IsDisposed)
                     { 
                         this.SelectedTextBox.FontSize = (int)cmbFontSize.SelectedValue;
                     }
                 }
                 if (this.SelectedTextBlock != null)
                 {
-                    if ((System.Windows.PresentationSource.FromVisual(this.SelectedTextBlock) as System.Windows.Interop.HwndSource) is System.Windows.Interop.HwndSource source && !source.IsDisposed)
+                    if (System.Windows.PresentationSource.FromVisual(this.SelectedTextBlock) is System.Windows.Interop.HwndSource source && !source.IsDisposed)
                     { 
                         this.SelectedTextBlock.FontSize = (int)cmbFontSize.SelectedValue;
                     }
@@ -170,7 +170,7 @@ namespace ChristmasScratchpadStory
             {
                 if (this.SelectedTextBox != null)
                 {
-                    if ((System.Windows.PresentationSource.FromVisual(this.SelectedTextBox) as System.Windows.Interop.HwndSource) is System.Windows.Interop.HwndSource source && !source.IsDisposed)
+                    if (System.Windows.PresentationSource.FromVisual(this.SelectedTextBox) is System.Windows.Interop.HwndSource source && !source.IsDisposed)
                     { 
                         this.SelectedTextBox.FontFamily = (FontFamily)cmbFontFamily.SelectedValue;
                     }
@@ -179,7 +179,7 @@ namespace ChristmasScratchpadStory
                 }
                 if (this.SelectedTextBlock != null)
                 {
-                    if ((System.Windows.PresentationSource.FromVisual(this.SelectedTextBlock) as System.Windows.Interop.HwndSource) is System.Windows.Interop.HwndSource source && !source.IsDisposed)
+                    if (System.Windows.PresentationSource.FromVisual(this.SelectedTextBlock) is System.Windows.Interop.HwndSource source && !source.IsDisposed)
                     { 
                         this.SelectedTextBlock.FontFamily = (FontFamily)cmbFontFamily.SelectedValue;
                     }
@@ -203,14 +203,14 @@ namespace ChristmasScratchpadStory
             {
                 if (this.SelectedTextBox != null)
                 {
-                    if ((System.Windows.PresentationSource.FromVisual(this.SelectedTextBox) as System.Windows.Interop.HwndSource) is System.Windows.Interop.HwndSource source && !source.IsDisposed)
+                    if (System.Windows.PresentationSource.FromVisual(this.SelectedTextBox) is System.Windows.Interop.HwndSource source && !source.IsDisposed)
                     { 
                         this.SelectedTextBox.FontStretch = (FontStretch)cmbFontStretch.SelectedValue;
                     }
                 }
                 if (this.SelectedTextBlock != null)
                 {
-                    if ((System.Windows.PresentationSource.FromVisual(this.SelectedTextBlock) as System.Windows.Interop.HwndSource) is System.Windows.Interop.HwndSource source && !source.IsDisposed)
+                    if (System.Windows.PresentationSource.FromVisual(this.SelectedTextBlock) is System.Windows.Interop.HwndSource source && !source.IsDisposed)
                     { 
                         this.SelectedTextBlock.FontStretch = (FontStretch)cmbFontStretch.SelectedValue;
                     }
@@ -234,14 +234,14 @@ namespace ChristmasScratchpadStory
             {
                 if (this.SelectedTextBox != null)
                 {
-                    if ((System.Windows.PresentationSource.FromVisual(this.SelectedTextBox) as System.Windows.Interop.HwndSource) is System.Windows.Interop.HwndSource source && !source.IsDisposed)
+                    if (System.Windows.PresentationSource.FromVisual(this.SelectedTextBox) is System.Windows.Interop.HwndSource source && !source.IsDisposed)
                     { 
                         this.SelectedTextBox.FontStyle = (FontStyle)cmbFontStyle.SelectedValue;
                     }
                 }
                 if (this.SelectedTextBlock != null)
                 {
-                    if ((System.Windows.PresentationSource.FromVisual(this.SelectedTextBlock) as System.Windows.Interop.HwndSource) is System.Windows.Interop.HwndSource source && !source.IsDisposed)
+                    if (System.Windows.PresentationSource.FromVisual(this.SelectedTextBlock) is System.Windows.Interop.HwndSource source && !source.IsDisposed)
                     { 
                         this.SelectedTextBlock.FontStyle = (FontStyle)cmbFontStyle.SelectedValue;
                     }
@@ -265,14 +265,14 @@ namespace ChristmasScratchpadStory
             {
                 if (this.SelectedTextBox != null)
                 {
-                    if ((System.Windows.PresentationSource.FromVisual(this.SelectedTextBox) as System.Windows.Interop.HwndSource) is System.Windows.Interop.HwndSource source && !source.IsDisposed)
+                    if (System.Windows.PresentationSource.FromVisual(this.SelectedTextBox) is System.Windows.Interop.HwndSource source && !source.IsDisposed)
                     { 
                         this.SelectedTextBox.FontWeight = (FontWeight)cmbFontWeight.SelectedValue;
                     }
                 }
                 if (this.SelectedTextBlock != null)
                 {
-                    if ((System.Windows.PresentationSource.FromVisual(this.SelectedTextBlock) as System.Windows.Interop.HwndSource) is System.Windows.Interop.HwndSource source && !source.IsDisposed)
+                    if (System.Windows.PresentationSource.FromVisual(this.SelectedTextBlock) is System.Windows.Interop.HwndSource source && !source.IsDisposed)
                     { 
                         this.SelectedTextBlock.FontWeight = (FontWeight)cmbFontWeight.SelectedValue;
                     }
@@ -296,23 +296,23 @@ namespace ChristmasScratchpadStory
             {
                 if (this.SelectedTextBox != null)
                 {
-                   if ((System.Windows.PresentationSource.FromVisual(this.SelectedTextBox) as System.Windows.Interop.HwndSource) is System.Windows.Interop.HwndSource source && !source.IsDisposed)
+                   if (System.Windows.PresentationSource.FromVisual(this.SelectedTextBox) is System.Windows.Interop.HwndSource source && !source.IsDisposed)
                     { 
-                        this.SelectedTextBox.Foreground = new SolidColorBrush(Color.FromArgb((Byte)this.foregroundColorPicker.SelectedColor.A,
-                                                                                         (Byte)this.foregroundColorPicker.SelectedColor.R,
-                                                                                         (Byte)this.foregroundColorPicker.SelectedColor.G,
-                                                                                         (Byte)this.foregroundColorPicker.SelectedColor.B));
+                        this.SelectedTextBox.Foreground = new SolidColorBrush(Color.FromArgb(this.foregroundColorPicker.SelectedColor.A,
+                                                                                         this.foregroundColorPicker.SelectedColor.R,
+                                                                                         this.foregroundColorPicker.SelectedColor.G,
+                                                                                         this.foregroundColorPicker.SelectedColor.B));
                     }
                 }
 
                 if (this.SelectedTextBlock != null)
                 {
-                    if ((System.Windows.PresentationSource.FromVisual(this.SelectedTextBlock) as System.Windows.Interop.HwndSource) is System.Windows.Interop.HwndSource source && !source.IsDisposed)
+                    if (System.Windows.PresentationSource.FromVisual(this.SelectedTextBlock) is System.Windows.Interop.HwndSource source && !source.IsDisposed)
                     { 
-                        this.SelectedTextBlock.Foreground = new SolidColorBrush(Color.FromArgb((Byte)this.foregroundColorPicker.SelectedColor.A,
-                                                                                            (Byte)this.foregroundColorPicker.SelectedColor.R,
-                                                                                            (Byte)this.foregroundColorPicker.SelectedColor.G,
-                                                                                            (Byte)this.foregroundColorPicker.SelectedColor.B));
+                        this.SelectedTextBlock.Foreground = new SolidColorBrush(Color.FromArgb(this.foregroundColorPicker.SelectedColor.A,
+                                                                                            this.foregroundColorPicker.SelectedColor.R,
+                                                                                            this.foregroundColorPicker.SelectedColor.G,
+                                                                                            this.foregroundColorPicker.SelectedColor.B));
                     }
                 }                
             }
@@ -334,18 +334,18 @@ namespace ChristmasScratchpadStory
             {
                 if (this.SelectedTextBox != null)
                 {
-                    if ((System.Windows.PresentationSource.FromVisual(this.SelectedTextBox) as System.Windows.Interop.HwndSource) is System.Windows.Interop.HwndSource source && !source.IsDisposed)
+                    if (System.Windows.PresentationSource.FromVisual(this.SelectedTextBox) is System.Windows.Interop.HwndSource source && !source.IsDisposed)
                     { 
-                        this.SelectedTextBox.Background = new SolidColorBrush(Color.FromArgb((Byte)this.backgroundColorPicker.SelectedColor.A,
-                                                                                            (Byte)this.backgroundColorPicker.SelectedColor.R,
-                                                                                            (Byte)this.backgroundColorPicker.SelectedColor.G,
-                                                                                            (Byte)this.backgroundColorPicker.SelectedColor.B));
+                        this.SelectedTextBox.Background = new SolidColorBrush(Color.FromArgb(this.backgroundColorPicker.SelectedColor.A,
+                                                                                            this.backgroundColorPicker.SelectedColor.R,
+                                                                                            this.backgroundColorPicker.SelectedColor.G,
+                                                                                            this.backgroundColorPicker.SelectedColor.B));
                     }
                 }
 
                 if (this.SelectedTextBlock != null)
                 {
-                    if ((System.Windows.PresentationSource.FromVisual(this.SelectedTextBlock) as System.Windows.Interop.HwndSource) is System.Windows.Interop.HwndSource source && !source.IsDisposed)
+                    if (System.Windows.PresentationSource.FromVisual(this.SelectedTextBlock) is System.Windows.Interop.HwndSource source && !source.IsDisposed)
                     { 
                         // setting the background of a TextBlock means the entire background will be set,
                         // even if only a few words in the TextBlock are displayed.
@@ -353,18 +353,18 @@ namespace ChristmasScratchpadStory
 
                         if (this.backgroundColorPicker.SelectedColor.A < 255)
                         {
-                            this.SelectedTextBlock.Background = new SolidColorBrush(Color.FromArgb((Byte)this.backgroundColorPicker.SelectedColor.A,
-                                                                                                (Byte)this.backgroundColorPicker.SelectedColor.R,
-                                                                                                (Byte)this.backgroundColorPicker.SelectedColor.G,
-                                                                                                (Byte)this.backgroundColorPicker.SelectedColor.B));
+                            this.SelectedTextBlock.Background = new SolidColorBrush(Color.FromArgb(this.backgroundColorPicker.SelectedColor.A,
+                                                                                                this.backgroundColorPicker.SelectedColor.R,
+                                                                                                this.backgroundColorPicker.SelectedColor.G,
+                                                                                                this.backgroundColorPicker.SelectedColor.B));
                         }
                         else
                         {
                             // background defaults to transparent
                             this.SelectedTextBlock.Background = new SolidColorBrush(Color.FromArgb((Byte)0,
-                                                                                                (Byte)this.backgroundColorPicker.SelectedColor.R,
-                                                                                                (Byte)this.backgroundColorPicker.SelectedColor.G,
-                                                                                                (Byte)this.backgroundColorPicker.SelectedColor.B));
+                                                                                                this.backgroundColorPicker.SelectedColor.R,
+                                                                                                this.backgroundColorPicker.SelectedColor.G,
+                                                                                                this.backgroundColorPicker.SelectedColor.B));
                         }
                     }
                 }
