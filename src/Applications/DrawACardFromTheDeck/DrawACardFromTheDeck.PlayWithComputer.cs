@@ -53,7 +53,6 @@ namespace ChristmasScratchpadStory.Applications.DrawACardFromTheDeck
                             )
                         {
                             cardDraggableThePlayerPlayed = ucDraggable;
-                            playingCardsInUsersHands.Remove(cardDraggableThePlayerPlayed);
                             numberOfCardsPlayed++;
                         }
                     }
@@ -171,6 +170,7 @@ namespace ChristmasScratchpadStory.Applications.DrawACardFromTheDeck
                     /// 
 
 
+                    playingCardsInUsersHands.Remove(cardDraggableThePlayerPlayed);
                     cardDraggableThePlayerPlayed.IsPlayedByUserOrComputer = true;
                     this.gameLogicForCardGames.PlayOfCardsSequence.Add(cardDraggableThePlayerPlayed);
 
