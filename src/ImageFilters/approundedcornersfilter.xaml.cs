@@ -38,6 +38,7 @@ namespace ChristmasScratchpadStory.ImageFilters
             Canvas.SetTop(this.dialogColorPicker, 66);
             this.dialogColorPicker.Width = 255;
             this.dialogColorPicker.Height = 24;
+            this.selectedColor = System.Drawing.Color.FromArgb(255, 255, 255, 255);
             this.dialogColorPicker.SelectedColor = System.Windows.Media.Colors.White;
             this.dialogColorPicker.SelectedColorChanged += new RoutedPropertyChangedEventHandler<System.Windows.Media.Color>(dialogColorPicker_SelectedColorChanged);
         }
